@@ -1,0 +1,675 @@
+#pragma warning disable 168
+#pragma warning disable 219
+using System;
+using System.Web;
+using Ramco.VW.RT.Web.Core;
+using Ramco.VW.RT.Web.Core.Common;
+using Ramco.VW.RT.State;
+using Plf.Ramco.WebCallout.Interface;
+using Plf.Itk.Ramco.Callout;
+using Plf.Ui.Ramco.Utility;
+
+namespace galnelor
+{
+#region Class
+
+
+		/// <summary>
+		/// ILBO Class to process request for the Activity : ims_rm_ici_ui.
+		/// </summary>
+#endregion
+
+	
+	internal sealed partial class ims_rm_ici_ui : Ramco.VW.RT.Web.Core.CILBO
+	{
+
+		#region BeginPerformTask
+		/// <summary>
+		/// Used to execute the set of operations as an Asynchronous call for the ActivityId : ims_rm_ici_ui specific to Given Control
+		/// </summary>
+		/// <param name="cb">Asynchronous callback to be performed</param>
+		/// <param name="reqState">VWRequestState / State of current LBO Request object</param>
+		/// <returns>IAsyncResult</returns>
+		public override IAsyncResult BeginPerformTask(AsyncCallback cb, VWRequestState reqState)
+		{
+			// These three values are filled by the report-parameter call in the "tskstdezreport"
+			// branch through ref arguments; every other branch leaves them empty.
+			string strReportId = string.Empty;
+            string strReportParamValue = string.Empty;
+            string strReportPath = string.Empty;
+
+			try
+			{
+						// The extension hook runs first, before any context is touched, so it sees
+						// the request exactly as it arrived. It also receives the shared
+						// context-item table by reference, and later hooks in the same request see
+						// whatever it changed.
+						if (bActEx)
+				{
+					objActEx.BeginPerformTask_Start(cb, reqState, ref htContextItems);
+				}
+
+				// Clearing these context keys at the start of every request means a link id or
+				// dynamic event name left by an earlier request cannot be picked up by the task
+				// dispatched below.
+				if (bCE)
+		{
+				 SetContextValue("ICT_CONTROLEXT_LINKID", string.Empty);
+		}
+				if (bLink)
+		{
+				 SetContextValue("ICT_DYNAMIC_EVENTNAME",string.Empty); 
+		}
+
+				// Holds the link instance returned by SubscribeLink. Every SubscribeData call for
+				// that link must pass this same instance, so the link must be subscribed before
+				// any of its data.
+				long lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK = 0;		
+				// Result of the synchronous help or link service call. When it is false, the
+				// branch stops and the screen is not launched.
+				bool b_ims_rm_ici_ui_tskstdezreport_627310965 = false; 				
+				
+			// All framework objects used below come from the session's manager. The method
+			// therefore assumes the session already holds a "SessionManager" entry of this
+			// interface type.
+			ISessionManager objSM_ims_rm_ici_ui_tskstdezreport_627310965 = (ISessionManager)HttpContext.Current.Session["SessionManager"];		
+				
+			IDataBroker objDB_ims_rm_ici_ui_tskstdezreport_627310965=objSM_ims_rm_ici_ui_tskstdezreport_627310965.GetDataBroker();
+			IScreenObjectLauncher objSOL_ims_rm_ici_ui_tskstdezreport_627310965=objSM_ims_rm_ici_ui_tskstdezreport_627310965.GetScreenObjectLauncher();
+			IMessage objM_ims_rm_ici_ui_tskstdezreport_627310965=objSM_ims_rm_ici_ui_tskstdezreport_627310965.GetMessageObject();
+			// The report manager and the context are the same object returned by GetContextObject,
+			// seen through two different interfaces.
+			IReportManager objRM_ims_rm_ici_ui_tskstdezreport_627310965=(IReportManager)(object)objSM_ims_rm_ici_ui_tskstdezreport_627310965.GetContextObject();
+			IContext objC_ims_rm_ici_ui_tskstdezreport_627310965 = (IContext)objSM_ims_rm_ici_ui_tskstdezreport_627310965.GetContextObject();
+			// Each task name follows one of a few fixed patterns. UI and TRANS tasks hand off to
+			// an asynchronous service call. HELP tasks and most LINK tasks run a service
+			// synchronously and then launch another screen. The report task launches the report
+			// screen directly.
+			switch (reqState.TaskName)
+			{
+			
+				// The order in this branch matters. The report parameters are resolved into the
+				// three hidden report controls first. Only then are those controls subscribed as
+				// inbound data, so the report screen reads the values just set rather than older
+				// ones.
+				case "tskstdezreport" : 
+
+		// SCT_LASTTASK_TYPE records the category of the task in progress (LINK, UI, TRANS or
+		// HELP). Each branch sets it before doing any other work.
+		objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","LINK");	
+													lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ezreports","ezreports", "12429");
+		// The "NCDCN" argument and the event details select which report and parameter set are
+		// resolved. The results come back through the three ref strings declared at the top of the
+		// method.
+		oReportCtrl.PopulateReportParameter(this,@"NCDCN","galnelor","ims_rm_ici_ui",reqState.EventDetails, ref strReportId, ref strReportParamValue, ref strReportPath);
+		m_contxtreportid.SetControlValue("txtreportid",strReportId);
+		m_contxtreportparamvalue.SetControlValue("txtreportparamvalue",strReportParamValue);
+		m_contxtreportpath.SetControlValue("txtreportpath",strReportPath);		
+		// The direction eIN means these values flow only into the report screen; nothing is copied
+		// back when it closes.
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportid", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtreportid", "txtreportid");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportparamvalue", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtreportparamvalue", "txtreportparamvalue");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportpath", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtreportpath", "txtreportpath");
+		// The traversal names the target component and activity, then this screen as the one to
+		// return to. It must be set before BeginLaunchScreenObject reads it from the request
+		// state.
+		reqState.SetTraversal("ezreports", "ezreports", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);	
+			
+			// The UI and TRANS branches below share one shape. The extension hooks run, then the
+			// request is retargeted to the named service with a per-service transaction, and the
+			// call completes asynchronously through the callback.
+			case "cdcmcreenacccoeui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					// The After_Context hook runs after the task type has been recorded. The
+					// Before_ExecuteService hook follows it, and both receive the framework
+					// objects by reference.
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+					
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}			
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensracccoe";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						// The asynchronous result is returned directly, so any work after the
+						// service call happens in the matching end handler rather than here.
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreenaccounui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensraccoun";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			// This task is recorded as TRANS rather than UI, but it is dispatched exactly like the
+			// UI tasks.
+			case "cdcmcreencomputtr" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","TRANS");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrcomput";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreendestacui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrdestac";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreendestcoui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrdestco";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreendestouui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrdestou";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreendestsuui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrdestsu";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreendocumeui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrdocume";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreenincoptui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrincopt";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			// Like the other TRANS task, it differs from the UI branches only in the recorded task
+			// type.
+			case "cdcmcreenmaintatr" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","TRANS");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrmainta";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreenmode1ui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrmode1";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreenrefereui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrrefere";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreenschemeui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrscheme";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreensuppliui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrsuppli";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreenusagedui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrusaged";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			case "cdcmcreenusageiui" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+					if (bActEx)
+							{
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrusagei";
+		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
+						return BeginExecuteService(cb,reqState);
+
+			// In HELP branches, the service runs synchronously before the help screen opens. If it
+			// reports failure, the failure is returned as the asynchronous result and no link is
+			// subscribed.
+			case "cdcmcreenacccoehp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				// Only the Before_ExecuteService hook runs in HELP and LINK branches; the
+				// After_Context hook is not called in them.
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_acccoe");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed")); 				
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","asopcoaaddcoa","asopcoahlpcoajv", "137");
+		// The grid's column positions are passed as strings. Here the account code is read from
+		// column "4" and written back to it (eINOUT), and the description is only written back, to
+		// column "16". The account-code help on the destination side uses the same pair at "6" and
+		// "18".
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountcode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "4");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdescription", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
+		reqState.SetTraversal("asopcoaaddcoa", "asopcoahlpcoajv", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);	
+
+			case "cdcmcreenanalyihp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_analyi");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				// Both analysis help tasks open the same help screen and differ only in the grid
+				// column bound to analysis code: "14" here and "11" in the next branch.
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","abbvwaccsetlmt","abbvwanasubhlpmain", "1961");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "analysiscode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "14");
+		// The hidden csou instance value is passed in on every lookup that needs an
+		// organisation-unit scope. It never flows back.
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		reqState.SetTraversal("abbvwaccsetlmt", "abbvwanasubhlpmain", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreenanalyshp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_analys");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","abbvwaccsetlmt","abbvwanasubhlpmain", "1961");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "analysiscode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "11");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		reqState.SetTraversal("abbvwaccsetlmt", "abbvwanasubhlpmain", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreencostcehp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_costce");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				// The two cost-centre help tasks share one help screen and differ only in the grid
+				// column: "10" here and "13" in the next branch.
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","csethlpccoth","csethlpccothhpmain", "334519");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "costcenterml", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "10");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		reqState.SetTraversal("csethlpccoth", "csethlpccothhpmain", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreencostcnhp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_costcn");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","csethlpccoth","csethlpccothhpmain", "334519");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "costcenterml", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "13");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		reqState.SetTraversal("csethlpccoth", "csethlpccothhpmain", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreendestachp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_destac");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","asopcoaaddcoa","asopcoahlpcoajv", "137");
+		// This uses the same account help screen as the first help task, but with columns "6" and
+		// "18" instead of "4" and "16".
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountcode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "6");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdescription", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "18");
+		reqState.SetTraversal("asopcoaaddcoa", "asopcoahlpcoajv", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreendestcohp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_destco");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","emodaddorgn","helponcompany", "335103");
+		// This lookup binds a single text field rather than a grid column, so the chosen company
+		// code replaces that field's value.
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "companycode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtdestcompanycode4", "txtdestcompanycode4");
+		reqState.SetTraversal("emodaddorgn", "helponcompany", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreendestsuhp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_destsu");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","supphlpsupp","supphlpsupphlp", "5049");
+		// The supplier name is only written back (eOUT), while the supplier code is both sent and
+		// returned.
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "ename", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "dspdestsuppliername4", "dspdestsuppliername4");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "suppliercodeml", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtdestsuppliercode4", "txtdestsuppliercode4");
+		reqState.SetTraversal("supphlpsupp", "supphlpsupphlp", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreendocumehp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_docume");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				// This help screen belongs to this same component, so the link's target component
+				// equals the calling component.
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","galnelor","inter_help_doc", "336581");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "mldocumentno", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+		reqState.SetTraversal("galnelor", "inter_help_doc", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreenincopthp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_incopt");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ptermhlp","ptermhlp", "3900");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "paytermcodemlt", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtincopayterm", "txtincopayterm");
+		reqState.SetTraversal("ptermhlp", "ptermhlp", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			// The LINK branches pass the current document number one way (eIN) to a linked screen.
+			// Each target gives that number its own parameter name.
+			case "cdcmcreeninvacclk" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","LINK");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensrinvacc");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","cdcnadddcn","cdcnaddaccinfomain", "711");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "hdnnotenumber", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+		reqState.SetTraversal("cdcnadddcn", "cdcnaddaccinfomain", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreeninvnotlk" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","LINK");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensrinvnot");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","cdcnadddcn","cdcnadddcnnsum", "714");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "cilboinvoiceno", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+		reqState.SetTraversal("cdcnadddcn", "cdcnadddcnnsum", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreeninvtaxlk" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","LINK");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensrinvtax");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				// The tax summary needs the organisation-unit instance, the hidden transaction
+				// type and the document number, all inbound.
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","taxcalculation","tcalsummary", "334409");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "hdntrantype", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdnhiddencontrol1", "hdnhdnhiddencontrol1");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "transactionno", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+		reqState.SetTraversal("taxcalculation", "tcalsummary", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreenreferehp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_refere");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ims_cdcnadddcn","helponreferencecode", "335057");
+		// Customer code and name are only filled back from the reference-code help. Finance book,
+		// purpose and scheme code go in to narrow the lookup.
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "custcode", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "dspcustomercode3", "dspcustomercode3");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "custname", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "dspcustomername3", "dspcustomername3");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "financebook", FlowAttribute.eIN, false, "ims_rm_ici_ui", "cmbfinancebook2", "cmbfinancebook2");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "purpose", FlowAttribute.eIN, false, "ims_rm_ici_ui", "dsppurpose", "dsppurpose");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "refcode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtreferencecode3", "txtreferencecode3");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "schemecode", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtschemecode", "txtschemecode");
+		reqState.SetTraversal("ims_cdcnadddcn", "helponreferencecode", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreenschemehp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_scheme");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","scheme_mas","scheme_help", "336772");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		// The scheme code goes both ways, and the scheme name is returned into its display field.
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "s_code", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtschemecode", "txtschemecode");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "s_name", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "dspschemename", "dspschemename");
+		reqState.SetTraversal("scheme_mas", "scheme_help", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreenusagedhp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_usaged");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				// The two usage help tasks share one screen. Usage id, account number and
+				// description map to grid columns "5", "6" and "18" here, and to "3", "4" and "16"
+				// in the next branch.
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ard_1addaddlac","ard_1addhlpusg", "249");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdesc", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "18");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountno", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "6");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "usageid", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "5");
+		reqState.SetTraversal("ard_1addaddlac", "ard_1addhlpusg", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			case "cdcmcreenusageihp" : 
+			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+				if (bActEx)
+					{
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+					}
+				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_usagei");
+				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ard_1addaddlac","ard_1addhlpusg", "249");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdesc", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountno", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "4");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "usageid", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "3");
+		reqState.SetTraversal("ard_1addaddlac", "ard_1addhlpusg", "galnelor", "ims_rm_ici_ui");
+return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+
+			// This case has no body and falls through, so both link tasks complete at once with an
+			// empty response state and run no service.
+			case "tskstdclink" : 
+			
+			case "tskstdlink" : 
+								return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncCompleted(new VWResponseState());
+			
+			default :
+						
+					// Unknown task names go to the base class only when that flag is set.
+					// Otherwise the request completes with a null result.
+					if(this.iEDKEIExists)
+					{
+						return base.BeginPerformTask(cb, reqState);
+					}
+				else
+					{
+						return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncCompleted(null);
+					}
+		} 
+			}
+			catch(Exception objEx)
+			{
+					// The error hook runs before the message is built, so it sees the original
+					// exception object, passed by reference.
+					if (bActEx)
+					{
+						objActEx.BeginPerformTask_ErrHdlr(cb,reqState, ref htContextItems,ref objEx);
+					}
+				// The user-facing message ILBO0009 embeds the control, event name and event
+				// details along with the exception text, so the failing task can be identified.
+				// The exception is then thrown again to the caller.
+				FillMessageObject(@"" + "ims_rm_ici_ui : BeginPerformTask(sControlID = \"" + reqState.Control + "\",  sEventName = \"" + reqState.EventName + "\", sEventDetails = \"" + reqState.EventDetails + "\")" + "","ILBO0009","" + objEx.Message + "");
+				throw objEx;
+			}
+		} // BeginPerformTask Function Ends Here.
+		#endregion
+
+
+		} // Class Ends Here.
+		#pragma warning restore 219
+		#pragma warning restore 168
+} // Namespace Ends Here.
