@@ -6,7 +6,6 @@ using System.Web.Caching;
 using System.Web.Compilation;
 using Ramco.VW.RT.AsyncResult;
 using Ramco.VW.RT.Web.Core;
-using Ramco.VW.RT.Web.Events;
 using Plf.Ramco.WebCallout.Interface;
 namespace galnelor
 {
@@ -108,9 +107,9 @@ namespace galnelor
 
 						// All three report values flow only into the report screen. Nothing is
 						// copied back when it closes.
-						oDataBroker.SubscribeData(iLinkInstanceId, "reportid", Ramco.VW.RT.Web.Core.FlowAttribute.Input, false, "ims_rm_ici_ui", "txtreportid", "txtreportid");
-						oDataBroker.SubscribeData(iLinkInstanceId, "reportparamvalue", Ramco.VW.RT.Web.Core.FlowAttribute.Input, false, "ims_rm_ici_ui", "txtreportparamvalue", "txtreportparamvalue");
-						oDataBroker.SubscribeData(iLinkInstanceId, "reportpath", Ramco.VW.RT.Web.Core.FlowAttribute.Input, false, "ims_rm_ici_ui", "txtreportpath", "txtreportpath");
+						oDataBroker.SubscribeData(iLinkInstanceId, "reportid", Ramco.VW.RT.Web.Core.FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportid", "txtreportid");
+						oDataBroker.SubscribeData(iLinkInstanceId, "reportparamvalue", Ramco.VW.RT.Web.Core.FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportparamvalue", "txtreportparamvalue");
+						oDataBroker.SubscribeData(iLinkInstanceId, "reportpath", Ramco.VW.RT.Web.Core.FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportpath", "txtreportpath");
                         // The launch comes after every SubscribeData call. Mappings added after
                         // the screen has opened would not be passed to it.
                         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("ezreports", "ezreports", "galnelor", "ims_rm_ici_ui", sControlID);
@@ -581,7 +580,7 @@ namespace galnelor
 						// column and the chosen value is written back to it. The description only
 						// returns, into column 16.
 						oDataBroker.SubscribeData(iLinkInstanceId, "accountcode", Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "4");
-						oDataBroker.SubscribeData(iLinkInstanceId, "accountdescription", Ramco.VW.RT.Web.Core.FlowAttribute.Output, false, "ims_rm_ici_ui", "mlgrid5", "16");
+						oDataBroker.SubscribeData(iLinkInstanceId, "accountdescription", Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
                         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("asopcoaaddcoa", "asopcoahlpcoajv", "galnelor", "ims_rm_ici_ui", sControlID);
 						// The result is left as set by the service and the extension hook.
 						bSucReturn = bSucReturn;
@@ -611,7 +610,7 @@ namespace galnelor
 		oDataBroker.SubscribeData(iLinkInstanceId,"analysiscode",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","14");
 		// csou is taken from the hidden instance control and flows only into the help screen.
 		// Several help and link screens below receive it the same way.
-		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
+		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("abbvwaccsetlmt","abbvwanasubhlpmain","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
 		break;
@@ -637,7 +636,7 @@ namespace galnelor
 		// The same link is used as above, but it maps the analysis code in column 11 of mlgrid5.
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","abbvwaccsetlmt","abbvwanasubhlpmain","1961");
 		oDataBroker.SubscribeData(iLinkInstanceId,"analysiscode",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","11");
-		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
+		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("abbvwaccsetlmt","abbvwanasubhlpmain","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
 		break;
@@ -664,7 +663,7 @@ namespace galnelor
 		// in the next case.
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","csethlpccoth","csethlpccothhpmain","334519");
 		oDataBroker.SubscribeData(iLinkInstanceId,"costcenterml",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","10");
-		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
+		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("csethlpccoth","csethlpccothhpmain","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
 		break;
@@ -690,7 +689,7 @@ namespace galnelor
 		// The same link is used as above, but it maps the cost centre in column 13 of mlgrid5.
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","csethlpccoth","csethlpccothhpmain","334519");
 		oDataBroker.SubscribeData(iLinkInstanceId,"costcenterml",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","13");
-		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
+		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("csethlpccoth","csethlpccothhpmain","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
 		break;
@@ -717,7 +716,7 @@ namespace galnelor
 		// 6 for the code and 18 for the description, compared with 4 and 16 above.
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","asopcoaaddcoa","asopcoahlpcoajv","137");
 		oDataBroker.SubscribeData(iLinkInstanceId,"accountcode",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","6");
-		oDataBroker.SubscribeData(iLinkInstanceId,"accountdescription",Ramco.VW.RT.Web.Core.FlowAttribute.Output,false,"ims_rm_ici_ui","mlgrid5","18");
+		oDataBroker.SubscribeData(iLinkInstanceId,"accountdescription",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","mlgrid5","18");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("asopcoaaddcoa","asopcoahlpcoajv","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
 		break;
@@ -769,7 +768,7 @@ namespace galnelor
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","supphlpsupp","supphlpsupphlp","5049");
 		// The supplier name only comes back into the display field, while the supplier code is
 		// both sent and returned.
-		oDataBroker.SubscribeData(iLinkInstanceId,"ename",Ramco.VW.RT.Web.Core.FlowAttribute.Output,false,"ims_rm_ici_ui","dspdestsuppliername4","dspdestsuppliername4");
+		oDataBroker.SubscribeData(iLinkInstanceId,"ename",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","dspdestsuppliername4","dspdestsuppliername4");
 		oDataBroker.SubscribeData(iLinkInstanceId,"suppliercodeml",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","txtdestsuppliercode4","txtdestsuppliercode4");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("supphlpsupp","supphlpsupphlp","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
@@ -822,7 +821,7 @@ namespace galnelor
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","ptermhlp","ptermhlp","3900");
 		// The payment-term help receives csou and both sends and returns the term code in
 		// txtincopayterm.
-		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
+		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
 		oDataBroker.SubscribeData(iLinkInstanceId,"paytermcodemlt",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","txtincopayterm","txtincopayterm");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("ptermhlp","ptermhlp","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
@@ -851,7 +850,7 @@ namespace galnelor
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","cdcnadddcn","cdcnaddaccinfomain","711");
 		// The document number flows only into the linked screen, and the linked screen returns
 		// nothing here.
-		oDataBroker.SubscribeData(iLinkInstanceId,"hdnnotenumber",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","txtdocumentno2","txtdocumentno2");
+		oDataBroker.SubscribeData(iLinkInstanceId,"hdnnotenumber",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","txtdocumentno2","txtdocumentno2");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("cdcnadddcn","cdcnaddaccinfomain","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
 		break;
@@ -877,7 +876,7 @@ namespace galnelor
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","cdcnadddcn","cdcnadddcnnsum","714");
 		// The same document number feeds a different linked screen under the data item
 		// cilboinvoiceno.
-		oDataBroker.SubscribeData(iLinkInstanceId,"cilboinvoiceno",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","txtdocumentno2","txtdocumentno2");
+		oDataBroker.SubscribeData(iLinkInstanceId,"cilboinvoiceno",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","txtdocumentno2","txtdocumentno2");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("cdcnadddcn","cdcnadddcnnsum","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
 		break;
@@ -903,9 +902,9 @@ namespace galnelor
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","taxcalculation","tcalsummary","334409");
 		// Tax calculation receives three inputs: csou, the transaction type from a hidden control,
 		// and the document number as transactionno.
-		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
-		oDataBroker.SubscribeData(iLinkInstanceId,"hdntrantype",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","hdnhdnhiddencontrol1","hdnhdnhiddencontrol1");
-		oDataBroker.SubscribeData(iLinkInstanceId,"transactionno",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","txtdocumentno2","txtdocumentno2");
+		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
+		oDataBroker.SubscribeData(iLinkInstanceId,"hdntrantype",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdnhiddencontrol1","hdnhdnhiddencontrol1");
+		oDataBroker.SubscribeData(iLinkInstanceId,"transactionno",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","txtdocumentno2","txtdocumentno2");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("taxcalculation","tcalsummary","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
 		break;
@@ -931,12 +930,12 @@ namespace galnelor
 		// The reference-code help sends the finance book, purpose and scheme code. It returns the
 		// customer code and name together with the reference code.
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","ims_cdcnadddcn","helponreferencecode","335057");
-		oDataBroker.SubscribeData(iLinkInstanceId,"custcode",Ramco.VW.RT.Web.Core.FlowAttribute.Output,false,"ims_rm_ici_ui","dspcustomercode3","dspcustomercode3");
-		oDataBroker.SubscribeData(iLinkInstanceId,"custname",Ramco.VW.RT.Web.Core.FlowAttribute.Output,false,"ims_rm_ici_ui","dspcustomername3","dspcustomername3");
-		oDataBroker.SubscribeData(iLinkInstanceId,"financebook",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","cmbfinancebook2","cmbfinancebook2");
-		oDataBroker.SubscribeData(iLinkInstanceId,"purpose",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","dsppurpose","dsppurpose");
+		oDataBroker.SubscribeData(iLinkInstanceId,"custcode",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","dspcustomercode3","dspcustomercode3");
+		oDataBroker.SubscribeData(iLinkInstanceId,"custname",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","dspcustomername3","dspcustomername3");
+		oDataBroker.SubscribeData(iLinkInstanceId,"financebook",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","cmbfinancebook2","cmbfinancebook2");
+		oDataBroker.SubscribeData(iLinkInstanceId,"purpose",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","dsppurpose","dsppurpose");
 		oDataBroker.SubscribeData(iLinkInstanceId,"refcode",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","txtreferencecode3","txtreferencecode3");
-		oDataBroker.SubscribeData(iLinkInstanceId,"schemecode",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","txtschemecode","txtschemecode");
+		oDataBroker.SubscribeData(iLinkInstanceId,"schemecode",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","txtschemecode","txtschemecode");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("ims_cdcnadddcn","helponreferencecode","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
 		break;
@@ -962,9 +961,9 @@ namespace galnelor
 		// The scheme help sends csou, returns the scheme name, and both sends and returns the
 		// scheme code.
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","scheme_mas","scheme_help","336772");
-		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
+		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
 		oDataBroker.SubscribeData(iLinkInstanceId,"s_code",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","txtschemecode","txtschemecode");
-		oDataBroker.SubscribeData(iLinkInstanceId,"s_name",Ramco.VW.RT.Web.Core.FlowAttribute.Output,false,"ims_rm_ici_ui","dspschemename","dspschemename");
+		oDataBroker.SubscribeData(iLinkInstanceId,"s_name",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","dspschemename","dspschemename");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("scheme_mas","scheme_help","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;
 		break;
@@ -990,9 +989,9 @@ namespace galnelor
 		// The two usage help events share one link. This case maps usage column 5 with account
 		// columns 6 and 18. The next case maps columns 3, 4 and 16.
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","ard_1addaddlac","ard_1addhlpusg","249");
-		oDataBroker.SubscribeData(iLinkInstanceId,"accountdesc",Ramco.VW.RT.Web.Core.FlowAttribute.Output,false,"ims_rm_ici_ui","mlgrid5","18");
-		oDataBroker.SubscribeData(iLinkInstanceId,"accountno",Ramco.VW.RT.Web.Core.FlowAttribute.Output,false,"ims_rm_ici_ui","mlgrid5","6");
-		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
+		oDataBroker.SubscribeData(iLinkInstanceId,"accountdesc",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","mlgrid5","18");
+		oDataBroker.SubscribeData(iLinkInstanceId,"accountno",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","mlgrid5","6");
+		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
 		// Only the usage id is sent. The account number and description come back from the help
 		// screen into the grid.
 		oDataBroker.SubscribeData(iLinkInstanceId,"usageid",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","5");
@@ -1021,9 +1020,9 @@ namespace galnelor
 		// The same link is used as above, with usage id in column 3, account number in column 4
 		// and description in column 16.
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","ard_1addaddlac","ard_1addhlpusg","249");
-		oDataBroker.SubscribeData(iLinkInstanceId,"accountdesc",Ramco.VW.RT.Web.Core.FlowAttribute.Output,false,"ims_rm_ici_ui","mlgrid5","16");
-		oDataBroker.SubscribeData(iLinkInstanceId,"accountno",Ramco.VW.RT.Web.Core.FlowAttribute.Output,false,"ims_rm_ici_ui","mlgrid5","4");
-		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.Input,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
+		oDataBroker.SubscribeData(iLinkInstanceId,"accountdesc",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","mlgrid5","16");
+		oDataBroker.SubscribeData(iLinkInstanceId,"accountno",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","mlgrid5","4");
+		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
 		oDataBroker.SubscribeData(iLinkInstanceId,"usageid",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","3");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("ard_1addaddlac","ard_1addhlpusg","galnelor","ims_rm_ici_ui",sControlID);
 		bSucReturn = bSucReturn;

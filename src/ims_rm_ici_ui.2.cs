@@ -1,25 +1,16 @@
 using System;
 using System.Xml.Schema;
-using Ramco.VW.RT.Core;
 using Plf.Itk.Ramco.Callout;
 using System.Collections.Generic;
 
 using Ramco.VW.RT.State;
 using Ramco.VW.RT.Web.Core;
-using Ramco.VW.RT.Web.Log;
-using Ramco.VW.RT.Web.State;
 using Ramco.VW.RT.Web.Controls;
-using Ramco.VW.RT.Web.Utility;
-using Ramco.VW.RT.DataManager;
-using Ramco.VW.RT.DataManager.Params;
-using Ramco.VW.RT.DataController.Client;
-using Ramco.VW.RT.DataController.Server.UtilityServices;
 
 
 using Ramco.VW.RT.AsyncResult;
 using Plf.Ui.Ramco.Utility;
 using Plf.Ramco.WebCallout.Interface;
-using Plf.Ui.Ramco.Utility.DotNet;
 
 namespace galnelor
 {

@@ -4,7 +4,6 @@ using System.Web;
 using System.Web.SessionState;
 using Ramco.VW.RT.Web.Core;
 using Ramco.VW.RT.Web.Controls;
-using Ramco.VW.RT.Web.Window;
 using Plf.Itk.Ramco.Callout;
 using Plf.Ramco.WebCallout.Interface;
 namespace galnelor

@@ -3,7 +3,6 @@
 using System;
 using System.Web;
 using Ramco.VW.RT.Web.Core;
-using Ramco.VW.RT.Web.Core.Common;
 using Ramco.VW.RT.State;
 using Plf.Ramco.WebCallout.Interface;
 using Plf.Itk.Ramco.Callout;
@@ -101,15 +100,15 @@ namespace galnelor
 		// The "NCDCN" argument and the event details select which report and parameter set are
 		// resolved. The results come back through the three ref strings declared at the top of the
 		// method.
-		oReportCtrl.PopulateReportParameter(this,@"NCDCN","galnelor","ims_rm_ici_ui",reqState.EventDetails, ref strReportId, ref strReportParamValue, ref strReportPath);
+		oReportCtrl.PopulateReportParameter(this,@"NCDCN","galnelor","ims_rm_ici_ui",reqState.EventDetails, out strReportId, out strReportParamValue, out strReportPath);
 		m_contxtreportid.SetControlValue("txtreportid",strReportId);
 		m_contxtreportparamvalue.SetControlValue("txtreportparamvalue",strReportParamValue);
 		m_contxtreportpath.SetControlValue("txtreportpath",strReportPath);		
 		// The direction eIN means these values flow only into the report screen; nothing is copied
 		// back when it closes.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportid", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtreportid", "txtreportid");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportparamvalue", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtreportparamvalue", "txtreportparamvalue");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportpath", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtreportpath", "txtreportpath");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportid", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportid", "txtreportid");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportparamvalue", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportparamvalue", "txtreportparamvalue");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportpath", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportpath", "txtreportpath");
 		// The traversal names the target component and activity, then this screen as the one to
 		// return to. It must be set before BeginLaunchScreenObject reads it from the request
 		// state.
@@ -371,8 +370,8 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 		// column "4" and written back to it (eINOUT), and the description is only written back, to
 		// column "16". The account-code help on the destination side uses the same pair at "6" and
 		// "18".
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountcode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "4");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdescription", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountcode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "4");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdescription", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
 		reqState.SetTraversal("asopcoaaddcoa", "asopcoahlpcoajv", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);	
 
@@ -387,10 +386,10 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				// Both analysis help tasks open the same help screen and differ only in the grid
 				// column bound to analysis code: "14" here and "11" in the next branch.
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","abbvwaccsetlmt","abbvwanasubhlpmain", "1961");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "analysiscode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "14");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "analysiscode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "14");
 		// The hidden csou instance value is passed in on every lookup that needs an
 		// organisation-unit scope. It never flows back.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
 		reqState.SetTraversal("abbvwaccsetlmt", "abbvwanasubhlpmain", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -403,8 +402,8 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_analys");
 				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","abbvwaccsetlmt","abbvwanasubhlpmain", "1961");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "analysiscode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "11");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "analysiscode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "11");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
 		reqState.SetTraversal("abbvwaccsetlmt", "abbvwanasubhlpmain", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -419,8 +418,8 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				// The two cost-centre help tasks share one help screen and differ only in the grid
 				// column: "10" here and "13" in the next branch.
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","csethlpccoth","csethlpccothhpmain", "334519");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "costcenterml", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "10");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "costcenterml", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "10");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
 		reqState.SetTraversal("csethlpccoth", "csethlpccothhpmain", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -433,8 +432,8 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_costcn");
 				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","csethlpccoth","csethlpccothhpmain", "334519");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "costcenterml", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "13");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "costcenterml", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "13");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
 		reqState.SetTraversal("csethlpccoth", "csethlpccothhpmain", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -449,8 +448,8 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","asopcoaaddcoa","asopcoahlpcoajv", "137");
 		// This uses the same account help screen as the first help task, but with columns "6" and
 		// "18" instead of "4" and "16".
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountcode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "6");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdescription", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "18");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountcode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "6");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdescription", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "18");
 		reqState.SetTraversal("asopcoaaddcoa", "asopcoahlpcoajv", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -465,7 +464,7 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","emodaddorgn","helponcompany", "335103");
 		// This lookup binds a single text field rather than a grid column, so the chosen company
 		// code replaces that field's value.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "companycode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtdestcompanycode4", "txtdestcompanycode4");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "companycode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtdestcompanycode4", "txtdestcompanycode4");
 		reqState.SetTraversal("emodaddorgn", "helponcompany", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -480,8 +479,8 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","supphlpsupp","supphlpsupphlp", "5049");
 		// The supplier name is only written back (eOUT), while the supplier code is both sent and
 		// returned.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "ename", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "dspdestsuppliername4", "dspdestsuppliername4");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "suppliercodeml", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtdestsuppliercode4", "txtdestsuppliercode4");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "ename", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspdestsuppliername4", "dspdestsuppliername4");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "suppliercodeml", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtdestsuppliercode4", "txtdestsuppliercode4");
 		reqState.SetTraversal("supphlpsupp", "supphlpsupphlp", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -496,7 +495,7 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				// This help screen belongs to this same component, so the link's target component
 				// equals the calling component.
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","galnelor","inter_help_doc", "336581");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "mldocumentno", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "mldocumentno", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
 		reqState.SetTraversal("galnelor", "inter_help_doc", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -509,8 +508,8 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_incopt");
 				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ptermhlp","ptermhlp", "3900");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "paytermcodemlt", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtincopayterm", "txtincopayterm");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "paytermcodemlt", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtincopayterm", "txtincopayterm");
 		reqState.SetTraversal("ptermhlp", "ptermhlp", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -525,7 +524,7 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensrinvacc");
 				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","cdcnadddcn","cdcnaddaccinfomain", "711");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "hdnnotenumber", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "hdnnotenumber", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
 		reqState.SetTraversal("cdcnadddcn", "cdcnaddaccinfomain", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -538,7 +537,7 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensrinvnot");
 				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","cdcnadddcn","cdcnadddcnnsum", "714");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "cilboinvoiceno", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "cilboinvoiceno", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
 		reqState.SetTraversal("cdcnadddcn", "cdcnadddcnnsum", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -553,9 +552,9 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				// The tax summary needs the organisation-unit instance, the hidden transaction
 				// type and the document number, all inbound.
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","taxcalculation","tcalsummary", "334409");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "hdntrantype", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdnhiddencontrol1", "hdnhdnhiddencontrol1");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "transactionno", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "hdntrantype", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdnhiddencontrol1", "hdnhdnhiddencontrol1");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "transactionno", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
 		reqState.SetTraversal("taxcalculation", "tcalsummary", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -570,12 +569,12 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ims_cdcnadddcn","helponreferencecode", "335057");
 		// Customer code and name are only filled back from the reference-code help. Finance book,
 		// purpose and scheme code go in to narrow the lookup.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "custcode", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "dspcustomercode3", "dspcustomercode3");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "custname", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "dspcustomername3", "dspcustomername3");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "financebook", FlowAttribute.eIN, false, "ims_rm_ici_ui", "cmbfinancebook2", "cmbfinancebook2");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "purpose", FlowAttribute.eIN, false, "ims_rm_ici_ui", "dsppurpose", "dsppurpose");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "refcode", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtreferencecode3", "txtreferencecode3");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "schemecode", FlowAttribute.eIN, false, "ims_rm_ici_ui", "txtschemecode", "txtschemecode");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "custcode", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspcustomercode3", "dspcustomercode3");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "custname", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspcustomername3", "dspcustomername3");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "financebook", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "cmbfinancebook2", "cmbfinancebook2");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "purpose", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "dsppurpose", "dsppurpose");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "refcode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtreferencecode3", "txtreferencecode3");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "schemecode", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtschemecode", "txtschemecode");
 		reqState.SetTraversal("ims_cdcnadddcn", "helponreferencecode", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -588,10 +587,10 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_scheme");
 				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","scheme_mas","scheme_help", "336772");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
 		// The scheme code goes both ways, and the scheme name is returned into its display field.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "s_code", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "txtschemecode", "txtschemecode");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "s_name", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "dspschemename", "dspschemename");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "s_code", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtschemecode", "txtschemecode");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "s_name", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspschemename", "dspschemename");
 		reqState.SetTraversal("scheme_mas", "scheme_help", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -607,10 +606,10 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				// description map to grid columns "5", "6" and "18" here, and to "3", "4" and "16"
 				// in the next branch.
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ard_1addaddlac","ard_1addhlpusg", "249");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdesc", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "18");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountno", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "6");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "usageid", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "5");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdesc", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "18");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountno", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "6");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "usageid", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "5");
 		reqState.SetTraversal("ard_1addaddlac", "ard_1addhlpusg", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
@@ -623,10 +622,10 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_usagei");
 				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ard_1addaddlac","ard_1addhlpusg", "249");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdesc", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountno", FlowAttribute.eOUT, false, "ims_rm_ici_ui", "mlgrid5", "4");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.eIN, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "usageid", FlowAttribute.eINOUT, false, "ims_rm_ici_ui", "mlgrid5", "3");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdesc", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountno", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "4");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "usageid", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "3");
 		reqState.SetTraversal("ard_1addaddlac", "ard_1addhlpusg", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 

@@ -210,7 +210,7 @@ namespace galnelor
 						// The target URL is replaced only when control extension is active;
 						// otherwise the response keeps whatever target it already had and the task
 						// still reports success.
-						if(bCE){oCE.ExecuteCETask((IILBO)this,"galnelor","ims_rm_ici_ui",reqState.Control,reqState.EventDetails, ref sTargetUrl);respState.TargetURL=sTargetUrl;}
+						if(bCE){oCE.ExecuteCETask((IILBO)this,"galnelor","ims_rm_ici_ui",reqState.Control,reqState.EventDetails, out sTargetUrl);respState.TargetURL=sTargetUrl;}
 						return true;
 					case "tskstdlink":
 						string sTargetUlr=String.Empty;
@@ -219,7 +219,7 @@ namespace galnelor
 							// value twice: once to store it as the dynamic event name in context,
 							// and once as the link to run.
 							SetContextValue("ICT_DYNAMIC_EVENTNAME",m_conitk_select_link.GetControlValue("itk_select_link_hv"));
-							oDlink.ExecuteDynamicLinkTask("galnelor","ims_rm_ici_ui",reqState.Control, m_conitk_select_link.GetControlValue("itk_select_link_hv"),String.Empty, ref sTargetUlr);
+							oDlink.ExecuteDynamicLinkTask("galnelor","ims_rm_ici_ui",reqState.Control, m_conitk_select_link.GetControlValue("itk_select_link_hv"),String.Empty, out sTargetUlr);
 							respState.TargetURL=sTargetUlr;
 						}
 						return true;
@@ -659,7 +659,7 @@ namespace galnelor
 			{
 				if(bActEx){ objActEx.PreProcess2_Start(ref htContextItems); }
 				((Ramco.VW.RT.State.VWMsgRequest)reqState).ServiceName="cdcmcreensrinit";
-				((Ramco.VW.RT.State.VWMsgRequest)reqState).TransactionScope=Ramco.VW.RT.State.VWTransactionScope.Service;
+				((Ramco.VW.RT.State.VWMsgRequest)reqState).TransactionScope=Ramco.VW.RT.State.TransactionOption.Service;
 				return BeginExecuteService(cb, reqState);
 			}
 			catch(Exception localException)

@@ -8,7 +8,6 @@ using System.Web;
 using Ramco.VW.RT.Web;
 using Ramco.VW.RT.Web.Controls;
 using Ramco.VW.RT.Web.Core;
-using Ramco.VW.RT.Web.Req;
 using Ramco.VW.RT.State;
 using Plf.Itk.Ramco.Callout;
 using Plf.Ui.Ramco.Utility;

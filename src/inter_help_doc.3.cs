@@ -47,7 +47,7 @@ using Plf.Ui.Ramco.Utility;
                 // left by the previous task.
                 if (bActEx)
       {
-        objActEx.PerformTask_Start(sControlID, sEventName, sEventDetails,out sTargetURL, out htContextItems);
+        objActEx.PerformTask_Start(sControlID, sEventName, sEventDetails,out sTargetURL, ref htContextItems);
       }
                 //Perform Task Implementation of the default LBO.
                 if ( bCE )
@@ -96,9 +96,9 @@ using Plf.Ui.Ramco.Utility;
                         
                         // Each mapping sends a context control of this screen to the matching data
                         // item of the launched report screen.
-                        objDataBroker.SubscribeData( lDataReqID, "reportid", FlowAttribute.CONTEXT,false, "inter_help_doc", "txtreportid", "txtreportid");
-                        objDataBroker.SubscribeData( lDataReqID, "reportparamvalue", FlowAttribute.CONTEXT,false, "inter_help_doc", "txtreportparamvalue", "txtreportparamvalue");
-                        objDataBroker.SubscribeData( lDataReqID, "reportpath", FlowAttribute.CONTEXT,false, "inter_help_doc", "txtreportpath", "txtreportpath");
+                        objDataBroker.SubscribeData( lDataReqID, "reportid", FlowAttribute.INPUT,false, "inter_help_doc", "txtreportid", "txtreportid");
+                        objDataBroker.SubscribeData( lDataReqID, "reportparamvalue", FlowAttribute.INPUT,false, "inter_help_doc", "txtreportparamvalue", "txtreportparamvalue");
+                        objDataBroker.SubscribeData( lDataReqID, "reportpath", FlowAttribute.INPUT,false, "inter_help_doc", "txtreportpath", "txtreportpath");
                         
                         
                         // The launcher returns the URL the browser is sent to. The method returns
@@ -114,18 +114,18 @@ using Plf.Ui.Ramco.Utility;
                             // ones fetched above.
                             if (bActEx)
       {
-        objActEx.PerformTask_After_Context(sControlID, sEventName, sEventDetails, out sTargetURL, out htContextItems, out objContext, out objSession, out objMessage, out objAppLauncher, out objDataBroker);
+        objActEx.PerformTask_After_Context(sControlID, sEventName, sEventDetails, out sTargetURL, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
       }
 										if (bActEx)
       {
-        objActEx.PerformTask_Before_ExecuteService(sControlID, sEventName, sEventDetails, out sTargetURL, out htContextItems, out objContext, out objSession, out objMessage, out objAppLauncher, out objDataBroker);
+        objActEx.PerformTask_Before_ExecuteService(sControlID, sEventName, sEventDetails, out sTargetURL, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
       }
 										bResult = ExecuteService("cdcmains1srsearch");
 										if (bActEx)
       {
         // The hook receives bResult as an out parameter and can overturn the service outcome
         // before the check below.
-        objActEx.PerformTask_After_ExecuteService(sControlID, sEventName, sEventDetails, out sTargetURL, out htContextItems, out objContext, out objSession, out objMessage, out objAppLauncher, out objDataBroker, out bResult);
+        objActEx.PerformTask_After_ExecuteService(sControlID, sEventName, sEventDetails, out sTargetURL, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker, ref bResult);
       }
 										// A failed search returns false without running the
 										// PerformTask_End hook.
@@ -175,7 +175,7 @@ using Plf.Ui.Ramco.Utility;
                 }
             if (bActEx)
       {
-        objActEx.PerformTask_End(sControlID, sEventName, sEventDetails, out sTargetURL, out htContextItems, out objContext, out objSession, out objMessage, out objAppLauncher, out objDataBroker, out bResult);
+        objActEx.PerformTask_End(sControlID, sEventName, sEventDetails, out sTargetURL, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker, ref bResult);
       }	
               return true;
             }
@@ -183,7 +183,7 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.PerformTask_ErrHdlr(sControlID, sEventName, sEventDetails, out sTargetURL, out htContextItems, out objException );      
+        objActEx.PerformTask_ErrHdlr(sControlID, sEventName, sEventDetails, out sTargetURL, ref htContextItems, ref objException );      
       }
                 // Errors are not rethrown here. They become a message with code ILBO0009 that
                 // carries the control, event and details, and the caller sees only false.
@@ -218,7 +218,7 @@ using Plf.Ui.Ramco.Utility;
                 
                 if (bActEx)
       {
-        objActEx.BeginPerformTask_Start( cb,reqState, out htContextItems);
+        objActEx.BeginPerformTask_Start( cb,reqState, ref htContextItems);
       }
                 //Perform Task Implementation of the default LBO.
                 if ( bCE )
@@ -252,9 +252,9 @@ using Plf.Ui.Ramco.Utility;
                         m_contxtreportparamvalue.SetControlValue("txtreportparamvalue", sAPI_ReportParams);
                         m_contxtreportpath.SetControlValue("txtreportpath", sAPI_ReportPath);
                         
-                        objDataBroker.SubscribeData( lDataReqID, "reportid", FlowAttribute.CONTEXT,false, "inter_help_doc", "txtreportid", "txtreportid");
-                        objDataBroker.SubscribeData( lDataReqID, "reportparamvalue", FlowAttribute.CONTEXT,false, "inter_help_doc", "txtreportparamvalue", "txtreportparamvalue");
-                        objDataBroker.SubscribeData( lDataReqID, "reportpath", FlowAttribute.CONTEXT,false, "inter_help_doc", "txtreportpath", "txtreportpath");
+                        objDataBroker.SubscribeData( lDataReqID, "reportid", FlowAttribute.INPUT,false, "inter_help_doc", "txtreportid", "txtreportid");
+                        objDataBroker.SubscribeData( lDataReqID, "reportparamvalue", FlowAttribute.INPUT,false, "inter_help_doc", "txtreportparamvalue", "txtreportparamvalue");
+                        objDataBroker.SubscribeData( lDataReqID, "reportpath", FlowAttribute.INPUT,false, "inter_help_doc", "txtreportpath", "txtreportpath");
                         
                         
                         // The traversal names the report screen and this screen, so the launcher
@@ -268,16 +268,16 @@ using Plf.Ui.Ramco.Utility;
                         objContext.SetContextValue ( "SCT_LASTTASK_TYPE", "TRANS");
 										if (bActEx)
       {
-        objActEx.BeginPerformTask_After_Context(cb,reqState, out htContextItems, out objContext, out objSession, out objMessage, out objAppLauncher, out objDataBroker);
+        objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
       }
 										if (bActEx)
       {
-        objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, out htContextItems, out objContext, out objSession, out objMessage, out objAppLauncher, out objDataBroker);
+        objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
       }
                     reqState.ServiceName = "cdcmains1srsearch";  
 					// The search runs in a new transaction zone, unlike the init and fetch
 					// services, which use a singleton zone.
-					reqState.TransactionScope = Transaction_Zone.Txn_NewZone;
+					reqState.TransactionScope = TransactionOption.eIndividualServiceBased;
                     objAsyncRes = BeginExecuteService(cb,reqState);
                     
 										break;
@@ -315,7 +315,7 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.BeginPerformTask_ErrHdlr( cb,reqState, out htContextItems, out objException );      
+        objActEx.BeginPerformTask_ErrHdlr( cb,reqState, ref htContextItems, ref objException );      
       }
                 FillMessageObject("inter_help_doc : BeginPerformTask(sControlID = \"" +reqState.Control+"\",  sEventName = \""+reqState.EventName+"\", sEventDetails = \""+reqState.EventDetails+"\")","ILBO0009", objException.Message );
                 // Unlike the synchronous path, the exception is rethrown after the message is
@@ -387,7 +387,7 @@ using Plf.Ui.Ramco.Utility;
                							if (bActEx)
       {
         // The hook may replace bResult, and it runs before the failure check.
-        objActEx.EndPerformTask_After_ExecuteService(ar, out htContextItems, out objContext, out objSession, out objMessage, out objAppLauncher, out objDataBroker, out bResult);
+        objActEx.EndPerformTask_After_ExecuteService(ar, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker, ref bResult);
       }
 										if ( !bResult )
 										{
@@ -439,7 +439,7 @@ using Plf.Ui.Ramco.Utility;
                 
                 if (bActEx)
       {
-        objActEx.EndPerformTask_End(ar, out htContextItems, out objContext, out objSession, out objMessage, out objAppLauncher, out objDataBroker, out bResult);
+        objActEx.EndPerformTask_End(ar, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker, ref bResult);
       }	
               return true;
             }
@@ -447,7 +447,7 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.EndPerformTask_ErrHdlr(ar, out htContextItems, out objException );      
+        objActEx.EndPerformTask_ErrHdlr(ar, ref htContextItems, ref objException );      
       }
                 // The message text names PerformTask rather than EndPerformTask. The error code is
                 // the same ILBO0009 used in PerformTask.
@@ -468,7 +468,7 @@ using Plf.Ui.Ramco.Utility;
 			{ 
       if (bActEx)
       {
-        objActEx.UpdateScreenData_Start(ref sTabName, ref nodeScreenInfo, out htContextItems);
+        objActEx.UpdateScreenData_Start(ref sTabName, ref nodeScreenInfo, ref htContextItems);
       }
             ISessionManager objSessionMgr =(ISessionManager) HttpContext.Current.Session["SessionManager"];
 			IContext objContext = objSessionMgr.GetContextObject();
@@ -481,7 +481,7 @@ using Plf.Ui.Ramco.Utility;
 							//TabInfo Update
               if (bActEx)
       {
-        objActEx.UpdateScreenData_Inside_SelectCase_TabName(ref sTabName, ref nodeScreenInfo, out htContextItems);
+        objActEx.UpdateScreenData_Inside_SelectCase_TabName(ref sTabName, ref nodeScreenInfo, ref htContextItems);
       }
 							// The attributes fc, ihsp and ivsp must be present on the main tab's
 							// node. If one is missing, the null Attributes entry throws, and the
@@ -692,14 +692,14 @@ using Plf.Ui.Ramco.Utility;
 				}
           if (bActEx)
       {
-        objActEx.UpdateScreenData_End(ref sTabName, ref nodeScreenInfo, out htContextItems);
+        objActEx.UpdateScreenData_End(ref sTabName, ref nodeScreenInfo, ref htContextItems);
       }
 			}
 			catch ( Exception exp )
 			{	
           if (bActEx)
       {
-        objActEx.UpdateScreenData_ErrHdlr(ref sTabName, ref nodeScreenInfo, out htContextItems, out exp );      
+        objActEx.UpdateScreenData_ErrHdlr(ref sTabName, ref nodeScreenInfo, ref htContextItems, ref exp );      
       }
 			    // The full posted XML is put into the message, so the error text can be large.
 			    FillMessageObject("inter_help_doc : UpdateScreenData(sTabName = \"" + sTabName + "\", nodeScreenInfo =\"" + nodeScreenInfo.OuterXml + "\")","ILBO0010", exp.Message );
@@ -725,7 +725,7 @@ using Plf.Ui.Ramco.Utility;
                 }
                 if (bActEx)
       {
-        objActEx.PreProcess1_Start( out htContextItems);
+        objActEx.PreProcess1_Start( ref htContextItems);
       }
 
                 IDataBroker objDataBroker;
@@ -746,7 +746,7 @@ using Plf.Ui.Ramco.Utility;
 
                 if (bActEx)
       {
-        objActEx.PreProcess1_End(out htContextItems);
+        objActEx.PreProcess1_End(ref htContextItems);
       }
                 if ( iEDKEIExists )
 				{
@@ -758,7 +758,7 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.PreProcess1_ErrHdlr(out htContextItems, out objException );      
+        objActEx.PreProcess1_ErrHdlr(ref htContextItems, ref objException );      
       }
                 FillMessageObject("inter_help_doc : PreProcess1()", "ILBO0011",  objException.Message);
                 throw new Exception(objException.Message, objException);
@@ -779,7 +779,7 @@ using Plf.Ui.Ramco.Utility;
 				
                 if (bActEx)
       {
-        objActEx.PreProcess2_Start( out htContextItems);
+        objActEx.PreProcess2_Start( ref htContextItems);
       }
                 
                 IDataBroker objDataBroker;
@@ -792,14 +792,14 @@ using Plf.Ui.Ramco.Utility;
 				
 				if (bActEx)
       {
-        objActEx.PreProcess2_After_ExecuteService(out htContextItems);
+        objActEx.PreProcess2_After_ExecuteService(ref htContextItems);
       }
 
                 objDataBroker.Transfer(TransferDirection.TO_CLIENT, "galnelor", "inter_help_doc");
                
                 if (bActEx)
       {
-        objActEx.PreProcess2_End(out htContextItems);
+        objActEx.PreProcess2_End(ref htContextItems);
       }
                 if ( iEDKEIExists )
 				{
@@ -812,7 +812,7 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-          objActEx.PreProcess2_ErrHdlr(out htContextItems, out objException);
+          objActEx.PreProcess2_ErrHdlr(ref htContextItems, ref objException);
       }
                 FillMessageObject("inter_help_doc : PreProcess2()","ILBO0012",  objException.Message);
                 throw new Exception(objException.Message, objException);
@@ -829,10 +829,10 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.PreProcess2_Start(out htContextItems);
+        objActEx.PreProcess2_Start(ref htContextItems);
       }
                 reqState.ServiceName = "cdcmains1srinit";
-                reqState.TransactionScope = Transaction_Zone.Txn_Singleton;
+                reqState.TransactionScope = TransactionOption.Service;
 
                 return BeginExecuteService(cb, reqState);
             }
@@ -840,7 +840,7 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.PreProcess2_ErrHdlr(out htContextItems, out objException);
+        objActEx.PreProcess2_ErrHdlr(ref htContextItems, ref objException);
       }
                 FillMessageObject("inter_help_doc : BeginPreProcess2()", "ILBO0012",  objException.Message);
                 throw new Exception(objException.Message, objException);
@@ -857,7 +857,7 @@ using Plf.Ui.Ramco.Utility;
       {
         // The PreProcess2_Start hook runs again here, so an extension sees it in both the Begin
         // and End phases.
-        objActEx.PreProcess2_Start(out htContextItems);
+        objActEx.PreProcess2_Start(ref htContextItems);
       }
                 IDataBroker objDataBroker;
                 ISessionManager objSession = (ISessionManager)(HttpContext.Current.Session["SessionManager"]);
@@ -866,7 +866,7 @@ using Plf.Ui.Ramco.Utility;
                 bResult = EndExecuteService(ar);
                 if (bActEx)
       {
-        objActEx.PreProcess2_After_ExecuteService(out htContextItems);
+        objActEx.PreProcess2_After_ExecuteService(ref htContextItems);
       }
 
                 // Data reaches the client only after the service has completed, matching the
@@ -875,7 +875,7 @@ using Plf.Ui.Ramco.Utility;
 
                 if (bActEx)
       {
-        objActEx.PreProcess2_End(out htContextItems);
+        objActEx.PreProcess2_End(ref htContextItems);
       }
                 // Unlike PreProcess2, embedded code is not consulted on this path.
                 return bResult;
@@ -884,7 +884,7 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.PreProcess2_ErrHdlr(out htContextItems, out objException);
+        objActEx.PreProcess2_ErrHdlr(ref htContextItems, ref objException);
       }
                 FillMessageObject("inter_help_doc : EndPreProcess2()", "ILBO0012",  objException.Message);
                 throw new Exception(objException.Message, objException);
@@ -906,7 +906,7 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.PreProcess3_Start(out htContextItems);
+        objActEx.PreProcess3_Start(ref htContextItems);
       }
 				
 
@@ -915,7 +915,7 @@ using Plf.Ui.Ramco.Utility;
 				
 				if (bActEx)
       {
-        objActEx.PreProcess3_After_ExecuteService(out htContextItems);
+        objActEx.PreProcess3_After_ExecuteService(ref htContextItems);
       }
                 if ( iEDKEIExists )
 				{
@@ -929,7 +929,7 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.PreProcess3_ErrHdlr(out htContextItems, out objException);
+        objActEx.PreProcess3_ErrHdlr(ref htContextItems, ref objException);
       }
                 FillMessageObject("inter_help_doc : PreProcess3()","ILBO0013",  objException.Message);
                 throw new Exception(objException.Message, objException);
@@ -942,12 +942,12 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.PreProcess3_Start(out htContextItems);
+        objActEx.PreProcess3_Start(ref htContextItems);
       }
                 // Added for REFRESH of Line level Records
                 reqState.ServiceName = "cdcmains1srfet";
                 // The fetch runs in a singleton zone, the same as init.
-                reqState.TransactionScope = Transaction_Zone.Txn_Singleton;
+                reqState.TransactionScope = TransactionOption.Service;
 
                 return BeginExecuteService(cb, reqState);
             }
@@ -955,7 +955,7 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.PreProcess3_ErrHdlr(out htContextItems, out objException);
+        objActEx.PreProcess3_ErrHdlr(ref htContextItems, ref objException);
       }
                 FillMessageObject("inter_help_doc : BeginPreProcess3()", "ILBO0013",  objException.Message);
                 throw new Exception(objException.Message, objException);
@@ -971,13 +971,13 @@ using Plf.Ui.Ramco.Utility;
                 if (bActEx)
       {
         // The start hook runs again in the End phase, as in EndPreProcess2.
-        objActEx.PreProcess3_Start(out htContextItems);
+        objActEx.PreProcess3_Start(ref htContextItems);
       }
                 bResult = EndExecuteService(ar);
 
                 if (bActEx)
       {
-        objActEx.PreProcess3_After_ExecuteService( out htContextItems);
+        objActEx.PreProcess3_After_ExecuteService( ref htContextItems);
       }
 
                 return bResult;
@@ -986,7 +986,7 @@ using Plf.Ui.Ramco.Utility;
             {
                 if (bActEx)
       {
-        objActEx.PreProcess3_ErrHdlr(out htContextItems, out objException);
+        objActEx.PreProcess3_ErrHdlr(ref htContextItems, ref objException);
       }
                 FillMessageObject("inter_help_doc : EndPreProcess3()", "ILBO0013",  objException.Message);
                 throw new Exception(objException.Message, objException);
@@ -1003,7 +1003,7 @@ using Plf.Ui.Ramco.Utility;
 			{ 
       if (bActEx)
       {
-        objActEx.GetContextValue_Start(ref sContextName, out htContextItems);
+        objActEx.GetContextValue_Start(ref sContextName, ref htContextItems);
       }
 				// For these three names the hash table is never consulted, even if it holds an
 				// entry for them.
@@ -1030,7 +1030,7 @@ using Plf.Ui.Ramco.Utility;
 			{	
              if (bActEx)
       {
-        objActEx.GetContextValue_ErrHdlr(ref sContextName, out htContextItems, out ex );      
+        objActEx.GetContextValue_ErrHdlr(ref sContextName, ref htContextItems, ref ex );      
       }
 			    FillMessageObject("inter_help_doc : GetContextValue(sContextName = \"" + sContextName + "\")","ILBO0014", ex.Message);
 			    throw new Exception( ex.Message, ex );

@@ -2,10 +2,11 @@ using System;
 using System.Collections;
 using System.Xml;
 using System.Web;
-using Norvano.VW.RT.Web.Core;
-using Norvano.VW.RT.State;
-using Plf.Ui.Norvano.Utility;
-using Plf.Itk.Norvano.Callout;
+using Ramco.VW.RT.Web.Core;
+using Ramco.VW.RT.State;
+using Plf.Ui.Ramco.Utility;
+using Plf.Itk.Ramco.Callout;
+using Norvano = Ramco;
 
 namespace galnelor
 {
@@ -87,7 +88,7 @@ namespace galnelor
 				IContext oContext;
 				ISessionManager sm = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
 				oContext = sm.GetContextObject();
-				IAuthorizedInfo oAuthorize = sm.GetAuthorizedInfoObject();
+				IAuthorizedActivitiesAndOULists oAuthorize = sm.GetAuthorizedInfoObject();
 
 				elementi = docMain.CreateElement("ii");
 				nodeScreenInfo.AppendChild(elementi);	

@@ -9,7 +9,6 @@ namespace galnelor
    using Plf.Itk.Ramco.Callout;
 	using Plf.Ui.Ramco.Utility;
 
-	[Serializable()]
 internal sealed partial class inter_help_doc : CILBO
 	{
 		/// <summary>
