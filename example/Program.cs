@@ -128,17 +128,20 @@ namespace galnelor.example
 					break;
 				case "ctx":
 					string[] nameValue = sRest.Split(new[] { ' ' }, 2);
+					IContext oContext = sScreen == "session" ? Session.GetContextObject() : null;
 					if (nameValue.Length > 1)
 					{
-						if (sScreen == "activity")
+						if (oContext != null)
+							oContext.SetContextValue(nameValue[0], nameValue[1]);
+						else if (sScreen == "activity")
 							Activity.SetContextValue(nameValue[0], nameValue[1]);
 						else
 							Screen(sScreen).SetContextValue(nameValue[0], nameValue[1]);
 					}
-					m_oOut.WriteLine(nameValue[0] + " = " + (sScreen == "activity" ? Activity.GetContextValue(nameValue[0]) : Screen(sScreen).GetContextValue(nameValue[0])));
+					m_oOut.WriteLine(nameValue[0] + " = " + (oContext != null ? oContext.GetContextValue(nameValue[0]) : sScreen == "activity" ? Activity.GetContextValue(nameValue[0]) : Screen(sScreen).GetContextValue(nameValue[0])));
 					break;
 				default:
-					m_oOut.WriteLine("usage: open|aopen|reset|close S | post S XML | task|atask S EVENT [CONTROL [DETAILS]] | ctx S NAME [VALUE]  (S: screen, S#n: numbered copy)");
+					m_oOut.WriteLine("usage: open|aopen|reset|close S | post S XML | task|atask S EVENT [CONTROL [DETAILS]] | ctx S NAME [VALUE]  (S: screen, S#n: numbered copy; ctx also takes activity or session)");
 					break;
 			}
 		}
