@@ -172,9 +172,9 @@ namespace galnelor.tests
 			Run("post " + Invoice + "#2 " + Post(Value("txtdocumentno2", "COPY2")));
 			Assert.Contains(Value("txtdocumentno2", "COPY2"), Run("open " + Invoice + "#2"));
 			Assert.DoesNotContain("COPY2", Run("open " + Invoice, "open " + Invoice + "#1"));
-			Assert.DoesNotContain("COPY2", Run("close " + Invoice + "#2", "open " + Invoice + "#2"));
+			Assert.Contains(Value("txtdocumentno2", ""), Run("close " + Invoice + "#2", "open " + Invoice + "#2"));
 			Run("post " + Invoice + " " + Post(Value("txtdocumentno2", "SINGLE")));
-			Assert.DoesNotContain("SINGLE", Run("close " + Invoice, "open " + Invoice));
+			Assert.Contains(Value("txtdocumentno2", ""), Run("close " + Invoice, "open " + Invoice));
 			Assert.Contains("message: Act0001", Run("open nosuch"));
 		}
 
