@@ -32,7 +32,7 @@ namespace galnelor
 		public override IAsyncResult BeginPerformTask(AsyncCallback cb, VWRequestState reqState)
 		{
 			// These three values are filled by the report-parameter call in the "tskstdezreport"
-			// branch through ref arguments; every other branch leaves them empty.
+			// branch through out arguments; every other branch leaves them empty.
 			string strReportId = string.Empty;
             string strReportParamValue = string.Empty;
             string strReportPath = string.Empty;
@@ -98,13 +98,13 @@ namespace galnelor
 		objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","LINK");	
 													lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ezreports","ezreports", "12429");
 		// The "NCDCN" argument and the event details select which report and parameter set are
-		// resolved. The results come back through the three ref strings declared at the top of the
+		// resolved. The results come back through the three out strings declared at the top of the
 		// method.
 		oReportCtrl.PopulateReportParameter(this,@"NCDCN","galnelor","ims_rm_ici_ui",reqState.EventDetails, out strReportId, out strReportParamValue, out strReportPath);
 		m_contxtreportid.SetControlValue("txtreportid",strReportId);
 		m_contxtreportparamvalue.SetControlValue("txtreportparamvalue",strReportParamValue);
 		m_contxtreportpath.SetControlValue("txtreportpath",strReportPath);		
-		// The direction eIN means these values flow only into the report screen; nothing is copied
+		// The direction INPUT means these values flow only into the report screen; nothing is copied
 		// back when it closes.
 		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportid", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportid", "txtreportid");
 		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportparamvalue", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportparamvalue", "txtreportparamvalue");
@@ -367,7 +367,7 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed")); 				
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","asopcoaaddcoa","asopcoahlpcoajv", "137");
 		// The grid's column positions are passed as strings. Here the account code is read from
-		// column "4" and written back to it (eINOUT), and the description is only written back, to
+		// column "4" and written back to it (InputOutput), and the description is only written back, to
 		// column "16". The account-code help on the destination side uses the same pair at "6" and
 		// "18".
 		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountcode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "4");
@@ -477,7 +477,7 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_destsu");
 				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
 				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","supphlpsupp","supphlpsupphlp", "5049");
-		// The supplier name is only written back (eOUT), while the supplier code is both sent and
+		// The supplier name is only written back (OUTPUT), while the supplier code is both sent and
 		// returned.
 		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "ename", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspdestsuppliername4", "dspdestsuppliername4");
 		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "suppliercodeml", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtdestsuppliercode4", "txtdestsuppliercode4");
@@ -513,7 +513,7 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 		reqState.SetTraversal("ptermhlp", "ptermhlp", "galnelor", "ims_rm_ici_ui");
 return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
 
-			// The LINK branches pass the current document number one way (eIN) to a linked screen.
+			// The LINK branches pass the current document number one way (INPUT) to a linked screen.
 			// Each target gives that number its own parameter name.
 			case "cdcmcreeninvacclk" : 
 			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","LINK");

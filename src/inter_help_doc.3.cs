@@ -110,7 +110,7 @@ using Plf.Ui.Ramco.Utility;
                     case "cdcmains1searchtr":
                         objContext.SetContextValue ( "SCT_LASTTASK_TYPE", "TRANS");
                             // These hooks take the context, session, message, launcher and broker
-                            // as out parameters, so the objects the hook hands back replace the
+                            // as ref parameters, so the objects the hook hands back replace the
                             // ones fetched above.
                             if (bActEx)
       {
@@ -123,7 +123,7 @@ using Plf.Ui.Ramco.Utility;
 										bResult = ExecuteService("cdcmains1srsearch");
 										if (bActEx)
       {
-        // The hook receives bResult as an out parameter and can overturn the service outcome
+        // The hook receives bResult as a ref parameter and can overturn the service outcome
         // before the check below.
         objActEx.PerformTask_After_ExecuteService(sControlID, sEventName, sEventDetails, out sTargetURL, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker, ref bResult);
       }

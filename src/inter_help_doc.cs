@@ -306,7 +306,7 @@ namespace galnelor
 			try
 			{
 				// The ControlType set here decides how the runtime treats the field. Most search
-				// range fields are registered as HIDDEN, while the combos, the grid and two itk
+				// range fields are registered as Others, while the combos, the grid and two itk
 				// text fields stay visible.
 				this.plfrt_glv_ctrlpublish.SetIdentity("plfrt_glv_ctrlpublish",Controls.ControlType.Others);
 				m_contxtreportid.SetIdentity("reportid",Controls.ControlType.Others);
