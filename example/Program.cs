@@ -150,7 +150,8 @@ namespace galnelor.example
 		private IILBO Screen(string sScreen)
 		{
 			string[] code = sScreen.Split('#');
-			return code.Length > 1 ? Activity.GetILBOEx(code[0], long.Parse(code[1])) : Activity.GetILBO(sScreen);
+			Session.CurrentILBO = code.Length > 1 ? Activity.GetILBOEx(code[0], long.Parse(code[1])) : Activity.GetILBO(sScreen);
+			return Session.CurrentILBO;
 		}
 
 		private static string Arg(string[] args, int nIndex)

@@ -130,6 +130,8 @@ namespace Ramco.VW.RT.Web.Core
 			IsPreProcess1 = true;
 		}
 
+		internal string ILBOCode { get { return m_sILBO; } }
+
 		public bool IsPreProcess1 { get; protected set; }
 		public bool IsPreProcess2 { get; protected set; }
 		public bool IsPreProcess3 { get; protected set; }

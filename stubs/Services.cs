@@ -67,7 +67,7 @@ namespace Ramco.VW.RT.Web.Core
 					eleMsg.AppendChild(eleSeg);
 					foreach (Source src in seg.Sources)
 					{
-						IControl oControl = controls[src] = m_oSession.Activity.GetILBO(src.ILBO).GetControl(src.Control);
+						IControl oControl = controls[src] = Screen(src.ILBO).GetControl(src.Control);
 						if (src.Flow == FlowAttribute.OUTPUT)
 							continue;
 						foreach (long lInstance in oControl.GetInstances())
@@ -99,6 +99,13 @@ namespace Ramco.VW.RT.Web.Core
 			{
 				m_Segments.Clear();
 			}
+		}
+
+		/// <summary>The current request's screen when it is the one named, so a numbered copy binds its own controls.</summary>
+		private IILBO Screen(string sILBO)
+		{
+			CILBO oCurrent = m_oSession.CurrentILBO as CILBO;
+			return oCurrent != null && oCurrent.ILBOCode == sILBO ? oCurrent : m_oSession.Activity.GetILBO(sILBO);
 		}
 
 		public IAsyncResult BeginExecuteService(AsyncCallback cb, VWRequestState reqState)

@@ -42,6 +42,9 @@ namespace Ramco.VW.RT.Web.Core
 		public CActivity Activity { get; private set; }
 		public PlatformSettings Settings { get; private set; }
 		public List<Message> Messages { get { return m_oMessages.Items; } }
+
+		/// <summary>The screen (or numbered copy) the current request is for; the host sets it.</summary>
+		public IILBO CurrentILBO { get; set; }
 		internal VWRequestState Request { get; set; }
 
 		public IContext GetContextObject() { return m_oContext; }

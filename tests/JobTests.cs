@@ -175,6 +175,9 @@ namespace galnelor.tests
 			Assert.Contains(Value("txtdocumentno2", ""), Run("close " + Invoice + "#2", "open " + Invoice + "#2"));
 			Run("post " + Invoice + " " + Post(Value("txtdocumentno2", "SINGLE")));
 			Assert.Contains(Value("txtdocumentno2", ""), Run("close " + Invoice, "open " + Invoice));
+			Run("post " + Help + "#3 " + Post(Value("hdnhdnrt_stcontrol", "COPY3")));
+			Assert.Contains("<rtst t=\"tskstdscreeninit\">COPY3</rtst>", Run("open " + Help + "#3"));
+			Assert.DoesNotContain("COPY3", Run("open " + Help));
 			Assert.Contains("message: Act0001", Run("open nosuch"));
 		}
 
