@@ -96,9 +96,10 @@ namespace Ramco.VW.RT.Web.Controls
 			XmlElement eleControl = doc.CreateElement("c");
 			eleControl.SetAttribute("n", m_sName);
 			eleParent.AppendChild(eleControl);
-			if (this is Multiline)
+			Multiline oGrid = this as Multiline;
+			if (oGrid != null)
 			{
-				((Multiline)this).RenderLayout(eleControl);
+				oGrid.RenderLayout(eleControl);
 				foreach (KeyValuePair<long, Dictionary<string, string>> row in m_Rows)
 				{
 					XmlElement eleRow = doc.CreateElement("r");
@@ -115,9 +116,7 @@ namespace Ramco.VW.RT.Web.Controls
 			foreach (KeyValuePair<string, SortedDictionary<long, string>> list in m_Lists)
 			{
 				foreach (KeyValuePair<long, string> item in list.Value)
-				{
 					AppendValue(eleControl, "i", list.Key, item.Value).SetAttribute("x", item.Key.ToString());
-				}
 			}
 		}
 
