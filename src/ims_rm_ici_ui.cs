@@ -195,24 +195,6 @@ namespace galnelor
 				ctrlState = new ControlState();
 				oReportCtrl = new EzReport();
 				
-				#region AddViewInfo
-				// The extension hooks always fire in this order: Constructor_Start,
-				// After_AddViewInfo, After_InitializeControls, End.
-				if (bActEx == true)
-				{
-					objActEx.Constructor_After_AddViewInfo(ref htContextItems);
-				}
-
-				#endregion
-				
-				#region InitializeControls
-				if (bActEx == true)
-				{
-					objActEx.Constructor_After_InitializeControls(ref htContextItems);
-				}
-
-				#endregion
-				
 				#region GetCommonInfo
 				// These identity values are set before Constructor_End runs and before the layout
 				// definition is loaded.
@@ -223,10 +205,6 @@ namespace galnelor
 				SetContextValue ( "ICT_ILBOCODE", "ims_rm_ici_ui"); 
 				SetContextValue ( "ICT_ILBODESCRIPTION", "INTER COMPANY INVOICE"); 
 
-				if (bActEx == true)
-				{
-					objActEx.Constructor_End(ref htContextItems);
-				}
 				// Requires a live HTTP session holding a "SessionManager" entry; if it is absent,
 				// the failure is wrapped by the catch below.
 				ISessionManager sessionManager	=	(ISessionManager) System.Web.HttpContext.Current.Session["SessionManager"];
@@ -236,14 +214,28 @@ namespace galnelor
 				// loaded.
 				oCustomURL.IsCustomised(ref context, "NCDCN", "galnelor", "ims_rm_ici_ui");
 				// The definition is loaded before AddViewInfo and InitializeControls, which run
-				// last.
+				// next.
 				LoadILBODefinition("NCDCN", "galnelor", "ims_rm_ici_ui");
 
 				#endregion
 					
 				#region AddControls
+				// The extension hooks always fire in this order: Constructor_Start,
+				// After_AddViewInfo, After_InitializeControls, End.
 				AddViewInfo();
+				if (bActEx == true)
+				{
+					objActEx.Constructor_After_AddViewInfo(ref htContextItems);
+				}
 				InitializeControls();
+				if (bActEx == true)
+				{
+					objActEx.Constructor_After_InitializeControls(ref htContextItems);
+				}
+				if (bActEx == true)
+				{
+					objActEx.Constructor_End(ref htContextItems);
+				}
 				#endregion
 			}
 			catch (Exception ex)

@@ -212,19 +212,6 @@ namespace galnelor
 			{
 					ctrlState = new ControlState();
 					oReportCtrl = new EzReport();
-					// These two hooks are named after AddViewInfo and InitializeControls, yet they
-					// run before either of those calls further down. Custom code relying on view
-					// info or control identities being set at this point will not find them.
-					if (bActEx)
-					{
-						//calling constructor_after_addviewinfo function
-						objActEx.Constructor_After_AddViewInfo(ref htContextItems);
-					}
-					if (bActEx)
-					{
-						//calling constructor_after_initializecontrols function
-						objActEx.Constructor_After_InitializeControls(ref htContextItems);
-					}
 
 				#region Set Context Items
 				// Context items describe this screen to the runtime. Component, activity and ILBO
@@ -238,11 +225,6 @@ namespace galnelor
 				SetContextValue("ICT_ILBOCODE", "inter_help_doc");
 				SetContextValue("ICT_ILBODESCRIPTION", "Help On Document");
 				#endregion
-				if(bActEx)
-				{
-					//calling constructor_end function
-					objActEx.Constructor_End(ref htContextItems);
-				}
                 // Requires a live HTTP session holding a "SessionManager" entry. Without one this
                 // line throws, and the catch below reports it only as a wrapped exception.
                 ISessionManager oSessnMgr = (ISessionManager)HttpContext.Current.Session["SessionManager"];
@@ -254,7 +236,22 @@ namespace galnelor
 				// steps can work on the loaded layout.
 				LoadILBODefinition("NCDCN","galnelor", "inter_help_doc");
 				AddViewInfo();
+				if (bActEx)
+				{
+					//calling constructor_after_addviewinfo function
+					objActEx.Constructor_After_AddViewInfo(ref htContextItems);
+				}
 				InitializeControls();
+				if (bActEx)
+				{
+					//calling constructor_after_initializecontrols function
+					objActEx.Constructor_After_InitializeControls(ref htContextItems);
+				}
+				if(bActEx)
+				{
+					//calling constructor_end function
+					objActEx.Constructor_End(ref htContextItems);
+				}
 				
 			}
 			catch(Exception Ex)
