@@ -207,10 +207,10 @@ namespace galnelor
 						return true;
 					case "tskstdclink":
 						string sTargetUrl=String.Empty;
-						// The target URL is replaced only when control extension is active;
-						// otherwise the response keeps whatever target it already had and the task
-						// still reports success.
-						if(bCE){oCE.ExecuteCETask((IILBO)this,"galnelor","ims_rm_ici_ui",reqState.Control,reqState.EventDetails, out sTargetUrl);respState.TargetURL=sTargetUrl;}
+						// The target URL is replaced only when control extension is active, and the
+						// task's status is then the result; otherwise the response keeps whatever
+						// target it already had and the task reports success.
+						if(bCE){bool bStatus=oCE.ExecuteCETask((IILBO)this,"galnelor","ims_rm_ici_ui",reqState.Control,reqState.EventDetails, out sTargetUrl);respState.TargetURL=sTargetUrl;return bStatus;}
 						return true;
 					case "tskstdlink":
 						string sTargetUlr=String.Empty;
@@ -219,8 +219,9 @@ namespace galnelor
 							// value twice: once to store it as the dynamic event name in context,
 							// and once as the link to run.
 							SetContextValue("ICT_DYNAMIC_EVENTNAME",m_conitk_select_link.GetControlValue("itk_select_link_hv"));
-							oDlink.ExecuteDynamicLinkTask("galnelor","ims_rm_ici_ui",reqState.Control, m_conitk_select_link.GetControlValue("itk_select_link_hv"),String.Empty, out sTargetUlr);
+							bool bStatus=oDlink.ExecuteDynamicLinkTask("galnelor","ims_rm_ici_ui",reqState.Control, m_conitk_select_link.GetControlValue("itk_select_link_hv"),String.Empty, out sTargetUlr);
 							respState.TargetURL=sTargetUlr;
+							return bStatus;
 						}
 						return true;
 					default:

@@ -239,7 +239,7 @@ namespace galnelor
 					// Runs only when no help type is recorded yet, so a value carried down from
 					// the parent screen is copied into this screen's context only once and is not
 					// overwritten on later loads.
-					if(((string) iContext.GetContextValue("SCT_LASTTASK_TYPE"))== "HELP" &&  GetContextValue("ICT_PARENTILBO") !=  null && iContext.GetContextValue("ICT_HELPTASK_TYPE") == null)
+					if(((string) iContext.GetContextValue("SCT_LASTTASK_TYPE"))== "HELP" &&  GetContextValue("ICT_PARENTILBO") !=  null && GetContextValue("ICT_HELPTASK_TYPE") == null)
 					{
 						SetContextValue("ICT_HELPTASK_TYPE", iContext.GetContextValue("SCT_LASTTASK_TYPE"));
 					}

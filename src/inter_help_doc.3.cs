@@ -403,9 +403,9 @@ using Plf.Ui.Ramco.Utility;
                             bool bStatus;
 							bStatus  = oCE.ExecuteCETask(this, "galnelor", "inter_help_doc", reqState.Control, reqState.EventDetails, out sTargetURL);  	
 							// The URL from the control-extension task reaches the browser only
-							// through the response state. The status it returns is not used, and
-							// the case always returns true.
+							// through the response state, and the task's status is the result.
 							rs.TargetURL = sTargetURL;
+							return bStatus;
 						 }
 						
 						return true;
@@ -421,6 +421,7 @@ using Plf.Ui.Ramco.Utility;
 							// context value set one line above.
 							bStatus  = oDlink.ExecuteDynamicLinkTask("galnelor", "inter_help_doc", reqState.Control, m_conitk_select_link.GetControlValue("itk_select_link_hv"), String.Empty, out sTargetURL);  	
 							rs.TargetURL = sTargetURL;
+							return bStatus;
 						}
 						
 						return true;

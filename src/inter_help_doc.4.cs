@@ -103,7 +103,7 @@ namespace galnelor
 					// The help task type is copied from the session only once per screen instance.
 					// It needs the last task to be HELP, a parent screen to be set, and no help
 					// type to be recorded yet.
-					if ((string)oContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null&& oContext.GetContextValue("ICT_HELPTASK_TYPE") == null)
+					if ((string)oContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null&& GetContextValue("ICT_HELPTASK_TYPE") == null)
 					{
 						SetContextValue("ICT_HELPTASK_TYPE", oContext.GetContextValue("SCT_LASTTASK_TYPE"));
 					}

@@ -100,8 +100,8 @@ namespace galnelor.tests
 		public void AsyncTaskGivesTheSameResults()
 		{
 			string sOut = Run("atask " + Invoice + " cdcmcreencomputtr", "ctx session SCT_LASTTASK_TYPE", "atask " + Help + " cdcmains1searchtr",
-				"atask " + Invoice + " tskstdlink", "atask " + Help + " nosuchevent");
-			Assert.Equal(4, Lines(sOut).Count(l => l == "result: True, url: "));
+				"atask " + Help + " nosuchevent");
+			Assert.Equal(3, Lines(sOut).Count(l => l == "result: True, url: "));
 			Assert.Contains("SCT_LASTTASK_TYPE = TRANS", sOut);
 			Assert.DoesNotContain("message:", sOut);
 		}
@@ -127,6 +127,8 @@ namespace galnelor.tests
 			Assert.Contains("result: True, url: galnelor_inter_help_doc.htm", sOut);
 			Assert.Contains("ttype=\"HELP\"", sOut);
 			Assert.Contains(Value("txtdocumentno2", "INV-2"), sOut);
+			Run("close " + Help, "open " + Help);
+			Assert.Contains("ttype=\"NOTHELP\"", Run("task " + Invoice + " cdcmcreendocumehp", "open " + Help));
 		}
 
 		[Fact]
@@ -152,8 +154,10 @@ namespace galnelor.tests
 			Assert.Contains("result: True, url: paymnt_paymain.htm", sOut);
 			Assert.Contains("ICT_DYNAMIC_EVENTNAME = lnkpay", sOut);
 			Assert.Contains("result: True, url: dochist_dochistview.htm", sOut);
-			sOut = Run("post " + Invoice + " " + Post("<c n=\"itk_select_link\"><v n=\"itk_select_link_hv\">nokey</v></c>"), "task " + Invoice + " tskstdlink");
-			Assert.Contains("result: False, url: ", Lines(sOut));
+			string sNoKey = Post("<c n=\"itk_select_link\"><v n=\"itk_select_link_hv\">nokey</v></c>");
+			sOut = Run("post " + Invoice + " " + sNoKey, "task " + Invoice + " tskstdlink", "atask " + Invoice + " tskstdlink", "atask " + Invoice + " tskstdclink btnce nokey",
+				"post " + Help + " " + sNoKey, "atask " + Help + " tskstdlink", "atask " + Help + " tskstdclink btnce nokey");
+			Assert.Equal(5, Lines(sOut).Count(l => l == "result: False, url: "));
 		}
 
 		[Fact]
