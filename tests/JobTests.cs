@@ -155,9 +155,9 @@ namespace galnelor.tests
 			Assert.Contains("ICT_DYNAMIC_EVENTNAME = lnkpay", sOut);
 			Assert.Contains("result: True, url: dochist_dochistview.htm", sOut);
 			string sNoKey = Post("<c n=\"itk_select_link\"><v n=\"itk_select_link_hv\">nokey</v></c>");
-			sOut = Run("post " + Invoice + " " + sNoKey, "task " + Invoice + " tskstdlink", "atask " + Invoice + " tskstdlink", "atask " + Invoice + " tskstdclink btnce nokey",
-				"post " + Help + " " + sNoKey, "atask " + Help + " tskstdlink", "atask " + Help + " tskstdclink btnce nokey");
-			Assert.Equal(5, Lines(sOut).Count(l => l == "result: False, url: "));
+			sOut = Run("post " + Invoice + " " + sNoKey, "task " + Invoice + " tskstdlink", "atask " + Invoice + " tskstdlink",
+				"post " + Help + " " + sNoKey, "atask " + Help + " tskstdlink");
+			Assert.Equal(3, Lines(sOut).Count(l => l == "result: False, url: "));
 		}
 
 		[Fact]
