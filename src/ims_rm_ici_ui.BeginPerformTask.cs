@@ -63,23 +63,23 @@ namespace galnelor
 				// Holds the link instance returned by SubscribeLink. Every SubscribeData call for
 				// that link must pass this same instance, so the link must be subscribed before
 				// any of its data.
-				long lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK = 0;		
+				long lDataReqID = 0;		
 				// Result of the synchronous help or link service call. When it is false, the
 				// branch stops and the screen is not launched.
-				bool b_ims_rm_ici_ui_tskstdezreport_627310965 = false; 				
+				bool bResult = false; 				
 				
 			// All framework objects used below come from the session's manager. The method
 			// therefore assumes the session already holds a "SessionManager" entry of this
 			// interface type.
-			ISessionManager objSM_ims_rm_ici_ui_tskstdezreport_627310965 = (ISessionManager)HttpContext.Current.Session["SessionManager"];		
+			ISessionManager objSession = (ISessionManager)HttpContext.Current.Session["SessionManager"];		
 				
-			IDataBroker objDB_ims_rm_ici_ui_tskstdezreport_627310965=objSM_ims_rm_ici_ui_tskstdezreport_627310965.GetDataBroker();
-			IScreenObjectLauncher objSOL_ims_rm_ici_ui_tskstdezreport_627310965=objSM_ims_rm_ici_ui_tskstdezreport_627310965.GetScreenObjectLauncher();
-			IMessage objM_ims_rm_ici_ui_tskstdezreport_627310965=objSM_ims_rm_ici_ui_tskstdezreport_627310965.GetMessageObject();
+			IDataBroker objDataBroker=objSession.GetDataBroker();
+			IScreenObjectLauncher objAppLauncher=objSession.GetScreenObjectLauncher();
+			IMessage objMessage=objSession.GetMessageObject();
 			// The report manager and the context are the same object returned by GetContextObject,
 			// seen through two different interfaces.
-			IReportManager objRM_ims_rm_ici_ui_tskstdezreport_627310965=(IReportManager)(object)objSM_ims_rm_ici_ui_tskstdezreport_627310965.GetContextObject();
-			IContext objC_ims_rm_ici_ui_tskstdezreport_627310965 = (IContext)objSM_ims_rm_ici_ui_tskstdezreport_627310965.GetContextObject();
+			IReportManager objReport=(IReportManager)(object)objSession.GetContextObject();
+			IContext objContext = (IContext)objSession.GetContextObject();
 			// Each task name follows one of a few fixed patterns. UI and TRANS tasks hand off to
 			// an asynchronous service call. HELP tasks and most LINK tasks run a service
 			// synchronously and then launch another screen. The report task launches the report
@@ -95,8 +95,8 @@ namespace galnelor
 
 		// SCT_LASTTASK_TYPE records the category of the task in progress (LINK, UI, TRANS or
 		// HELP). Each branch sets it before doing any other work.
-		objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","LINK");	
-													lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ezreports","ezreports", "12429");
+		objContext.SetContextValue("SCT_LASTTASK_TYPE","LINK");	
+													lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","ezreports","ezreports", "12429");
 		// The "NCDCN" argument and the event details select which report and parameter set are
 		// resolved. The results come back through the three out strings declared at the top of the
 		// method.
@@ -106,31 +106,31 @@ namespace galnelor
 		m_contxtreportpath.SetControlValue("txtreportpath",strReportPath);		
 		// The direction INPUT means these values flow only into the report screen; nothing is copied
 		// back when it closes.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportid", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportid", "txtreportid");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportparamvalue", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportparamvalue", "txtreportparamvalue");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "reportpath", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportpath", "txtreportpath");
+		objDataBroker.SubscribeData(lDataReqID, "reportid", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportid", "txtreportid");
+		objDataBroker.SubscribeData(lDataReqID, "reportparamvalue", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportparamvalue", "txtreportparamvalue");
+		objDataBroker.SubscribeData(lDataReqID, "reportpath", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtreportpath", "txtreportpath");
 		// The traversal names the target component and activity, then this screen as the one to
 		// return to. It must be set before BeginLaunchScreenObject reads it from the request
 		// state.
 		reqState.SetTraversal("ezreports", "ezreports", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);	
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);	
 			
 			// The UI and TRANS branches below share one shape. The extension hooks run, then the
 			// request is retargeted to the named service with a per-service transaction, and the
 			// call completes asynchronously through the callback.
 			case "cdcmcreenacccoeui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					// The After_Context hook runs after the task type has been recorded. The
 					// Before_ExecuteService hook follows it, and both receive the framework
 					// objects by reference.
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 					
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}			
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensracccoe";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
@@ -139,14 +139,14 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreenaccounui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensraccoun";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
@@ -155,98 +155,98 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 			// This task is recorded as TRANS rather than UI, but it is dispatched exactly like the
 			// UI tasks.
 			case "cdcmcreencomputtr" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","TRANS");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","TRANS");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrcomput";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreendestacui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrdestac";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreendestcoui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrdestco";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreendestouui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrdestou";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreendestsuui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrdestsu";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreendocumeui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrdocume";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreenincoptui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrincopt";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
@@ -255,98 +255,98 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 			// Like the other TRANS task, it differs from the UI branches only in the recorded task
 			// type.
 			case "cdcmcreenmaintatr" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","TRANS");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","TRANS");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrmainta";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreenmode1ui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrmode1";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreenrefereui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrrefere";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreenschemeui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrscheme";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreensuppliui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrsuppli";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreenusagedui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrusaged";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
 						return BeginExecuteService(cb,reqState);
 
 			case "cdcmcreenusageiui" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","UI");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 					if (bActEx)
 							{
-						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_After_Context(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 		((VWMsgRequest)reqState).ServiceName = "cdcmcreensrusagei";
 		((VWMsgRequest)reqState).TransactionScope = TransactionOption.eIndividualServiceBased ;
@@ -356,285 +356,285 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 			// reports failure, the failure is returned as the asynchronous result and no link is
 			// subscribed.
 			case "cdcmcreenacccoehp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
 				// Only the Before_ExecuteService hook runs in HELP and LINK branches; the
 				// After_Context hook is not called in them.
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_acccoe");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed")); 				
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","asopcoaaddcoa","asopcoahlpcoajv", "137");
+				bResult=this.ExecuteService("cdcmcreensr_hp_acccoe");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed")); 				
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","asopcoaaddcoa","asopcoahlpcoajv", "137");
 		// The grid's column positions are passed as strings. Here the account code is read from
 		// column "4" and written back to it (InputOutput), and the description is only written back, to
 		// column "16". The account-code help on the destination side uses the same pair at "6" and
 		// "18".
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountcode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "4");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdescription", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
+		objDataBroker.SubscribeData(lDataReqID, "accountcode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "4");
+		objDataBroker.SubscribeData(lDataReqID, "accountdescription", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
 		reqState.SetTraversal("asopcoaaddcoa", "asopcoahlpcoajv", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);	
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);	
 
 			case "cdcmcreenanalyihp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_analyi");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				bResult=this.ExecuteService("cdcmcreensr_hp_analyi");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
 				// Both analysis help tasks open the same help screen and differ only in the grid
 				// column bound to analysis code: "14" here and "11" in the next branch.
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","abbvwaccsetlmt","abbvwanasubhlpmain", "1961");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "analysiscode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "14");
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","abbvwaccsetlmt","abbvwanasubhlpmain", "1961");
+		objDataBroker.SubscribeData(lDataReqID, "analysiscode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "14");
 		// The hidden csou instance value is passed in on every lookup that needs an
 		// organisation-unit scope. It never flows back.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDataBroker.SubscribeData(lDataReqID, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
 		reqState.SetTraversal("abbvwaccsetlmt", "abbvwanasubhlpmain", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreenanalyshp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_analys");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","abbvwaccsetlmt","abbvwanasubhlpmain", "1961");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "analysiscode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "11");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+				bResult=this.ExecuteService("cdcmcreensr_hp_analys");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","abbvwaccsetlmt","abbvwanasubhlpmain", "1961");
+		objDataBroker.SubscribeData(lDataReqID, "analysiscode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "11");
+		objDataBroker.SubscribeData(lDataReqID, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
 		reqState.SetTraversal("abbvwaccsetlmt", "abbvwanasubhlpmain", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreencostcehp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_costce");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				bResult=this.ExecuteService("cdcmcreensr_hp_costce");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
 				// The two cost-centre help tasks share one help screen and differ only in the grid
 				// column: "10" here and "13" in the next branch.
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","csethlpccoth","csethlpccothhpmain", "334519");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "costcenterml", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "10");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","csethlpccoth","csethlpccothhpmain", "334519");
+		objDataBroker.SubscribeData(lDataReqID, "costcenterml", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "10");
+		objDataBroker.SubscribeData(lDataReqID, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
 		reqState.SetTraversal("csethlpccoth", "csethlpccothhpmain", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreencostcnhp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_costcn");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","csethlpccoth","csethlpccothhpmain", "334519");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "costcenterml", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "13");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+				bResult=this.ExecuteService("cdcmcreensr_hp_costcn");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","csethlpccoth","csethlpccothhpmain", "334519");
+		objDataBroker.SubscribeData(lDataReqID, "costcenterml", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "13");
+		objDataBroker.SubscribeData(lDataReqID, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
 		reqState.SetTraversal("csethlpccoth", "csethlpccothhpmain", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreendestachp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_destac");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","asopcoaaddcoa","asopcoahlpcoajv", "137");
+				bResult=this.ExecuteService("cdcmcreensr_hp_destac");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","asopcoaaddcoa","asopcoahlpcoajv", "137");
 		// This uses the same account help screen as the first help task, but with columns "6" and
 		// "18" instead of "4" and "16".
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountcode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "6");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdescription", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "18");
+		objDataBroker.SubscribeData(lDataReqID, "accountcode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "6");
+		objDataBroker.SubscribeData(lDataReqID, "accountdescription", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "18");
 		reqState.SetTraversal("asopcoaaddcoa", "asopcoahlpcoajv", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreendestcohp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_destco");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","emodaddorgn","helponcompany", "335103");
+				bResult=this.ExecuteService("cdcmcreensr_hp_destco");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","emodaddorgn","helponcompany", "335103");
 		// This lookup binds a single text field rather than a grid column, so the chosen company
 		// code replaces that field's value.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "companycode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtdestcompanycode4", "txtdestcompanycode4");
+		objDataBroker.SubscribeData(lDataReqID, "companycode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtdestcompanycode4", "txtdestcompanycode4");
 		reqState.SetTraversal("emodaddorgn", "helponcompany", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreendestsuhp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_destsu");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","supphlpsupp","supphlpsupphlp", "5049");
+				bResult=this.ExecuteService("cdcmcreensr_hp_destsu");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","supphlpsupp","supphlpsupphlp", "5049");
 		// The supplier name is only written back (OUTPUT), while the supplier code is both sent and
 		// returned.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "ename", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspdestsuppliername4", "dspdestsuppliername4");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "suppliercodeml", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtdestsuppliercode4", "txtdestsuppliercode4");
+		objDataBroker.SubscribeData(lDataReqID, "ename", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspdestsuppliername4", "dspdestsuppliername4");
+		objDataBroker.SubscribeData(lDataReqID, "suppliercodeml", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtdestsuppliercode4", "txtdestsuppliercode4");
 		reqState.SetTraversal("supphlpsupp", "supphlpsupphlp", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreendocumehp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_docume");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				bResult=this.ExecuteService("cdcmcreensr_hp_docume");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
 				// This help screen belongs to this same component, so the link's target component
 				// equals the calling component.
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","galnelor","inter_help_doc", "336581");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "mldocumentno", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","galnelor","inter_help_doc", "336581");
+		objDataBroker.SubscribeData(lDataReqID, "mldocumentno", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
 		reqState.SetTraversal("galnelor", "inter_help_doc", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreenincopthp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_incopt");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ptermhlp","ptermhlp", "3900");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "paytermcodemlt", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtincopayterm", "txtincopayterm");
+				bResult=this.ExecuteService("cdcmcreensr_hp_incopt");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","ptermhlp","ptermhlp", "3900");
+		objDataBroker.SubscribeData(lDataReqID, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDataBroker.SubscribeData(lDataReqID, "paytermcodemlt", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtincopayterm", "txtincopayterm");
 		reqState.SetTraversal("ptermhlp", "ptermhlp", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			// The LINK branches pass the current document number one way (INPUT) to a linked screen.
 			// Each target gives that number its own parameter name.
 			case "cdcmcreeninvacclk" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","LINK");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","LINK");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensrinvacc");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","cdcnadddcn","cdcnaddaccinfomain", "711");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "hdnnotenumber", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+				bResult=this.ExecuteService("cdcmcreensrinvacc");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","cdcnadddcn","cdcnaddaccinfomain", "711");
+		objDataBroker.SubscribeData(lDataReqID, "hdnnotenumber", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
 		reqState.SetTraversal("cdcnadddcn", "cdcnaddaccinfomain", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreeninvnotlk" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","LINK");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","LINK");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensrinvnot");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","cdcnadddcn","cdcnadddcnnsum", "714");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "cilboinvoiceno", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+				bResult=this.ExecuteService("cdcmcreensrinvnot");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","cdcnadddcn","cdcnadddcnnsum", "714");
+		objDataBroker.SubscribeData(lDataReqID, "cilboinvoiceno", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
 		reqState.SetTraversal("cdcnadddcn", "cdcnadddcnnsum", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreeninvtaxlk" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","LINK");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","LINK");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensrinvtax");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				bResult=this.ExecuteService("cdcmcreensrinvtax");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
 				// The tax summary needs the organisation-unit instance, the hidden transaction
 				// type and the document number, all inbound.
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","taxcalculation","tcalsummary", "334409");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "hdntrantype", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdnhiddencontrol1", "hdnhdnhiddencontrol1");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "transactionno", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","taxcalculation","tcalsummary", "334409");
+		objDataBroker.SubscribeData(lDataReqID, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDataBroker.SubscribeData(lDataReqID, "hdntrantype", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdnhiddencontrol1", "hdnhdnhiddencontrol1");
+		objDataBroker.SubscribeData(lDataReqID, "transactionno", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtdocumentno2", "txtdocumentno2");
 		reqState.SetTraversal("taxcalculation", "tcalsummary", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreenreferehp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_refere");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ims_cdcnadddcn","helponreferencecode", "335057");
+				bResult=this.ExecuteService("cdcmcreensr_hp_refere");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","ims_cdcnadddcn","helponreferencecode", "335057");
 		// Customer code and name are only filled back from the reference-code help. Finance book,
 		// purpose and scheme code go in to narrow the lookup.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "custcode", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspcustomercode3", "dspcustomercode3");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "custname", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspcustomername3", "dspcustomername3");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "financebook", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "cmbfinancebook2", "cmbfinancebook2");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "purpose", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "dsppurpose", "dsppurpose");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "refcode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtreferencecode3", "txtreferencecode3");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "schemecode", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtschemecode", "txtschemecode");
+		objDataBroker.SubscribeData(lDataReqID, "custcode", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspcustomercode3", "dspcustomercode3");
+		objDataBroker.SubscribeData(lDataReqID, "custname", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspcustomername3", "dspcustomername3");
+		objDataBroker.SubscribeData(lDataReqID, "financebook", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "cmbfinancebook2", "cmbfinancebook2");
+		objDataBroker.SubscribeData(lDataReqID, "purpose", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "dsppurpose", "dsppurpose");
+		objDataBroker.SubscribeData(lDataReqID, "refcode", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtreferencecode3", "txtreferencecode3");
+		objDataBroker.SubscribeData(lDataReqID, "schemecode", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "txtschemecode", "txtschemecode");
 		reqState.SetTraversal("ims_cdcnadddcn", "helponreferencecode", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreenschemehp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_scheme");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","scheme_mas","scheme_help", "336772");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+				bResult=this.ExecuteService("cdcmcreensr_hp_scheme");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","scheme_mas","scheme_help", "336772");
+		objDataBroker.SubscribeData(lDataReqID, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
 		// The scheme code goes both ways, and the scheme name is returned into its display field.
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "s_code", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtschemecode", "txtschemecode");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "s_name", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspschemename", "dspschemename");
+		objDataBroker.SubscribeData(lDataReqID, "s_code", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "txtschemecode", "txtschemecode");
+		objDataBroker.SubscribeData(lDataReqID, "s_name", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "dspschemename", "dspschemename");
 		reqState.SetTraversal("scheme_mas", "scheme_help", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreenusagedhp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_usaged");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
+				bResult=this.ExecuteService("cdcmcreensr_hp_usaged");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
 				// The two usage help tasks share one screen. Usage id, account number and
 				// description map to grid columns "5", "6" and "18" here, and to "3", "4" and "16"
 				// in the next branch.
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ard_1addaddlac","ard_1addhlpusg", "249");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdesc", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "18");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountno", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "6");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "usageid", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "5");
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","ard_1addaddlac","ard_1addhlpusg", "249");
+		objDataBroker.SubscribeData(lDataReqID, "accountdesc", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "18");
+		objDataBroker.SubscribeData(lDataReqID, "accountno", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "6");
+		objDataBroker.SubscribeData(lDataReqID, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDataBroker.SubscribeData(lDataReqID, "usageid", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "5");
 		reqState.SetTraversal("ard_1addaddlac", "ard_1addhlpusg", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			case "cdcmcreenusageihp" : 
-			objC_ims_rm_ici_ui_tskstdezreport_627310965.SetContextValue("SCT_LASTTASK_TYPE","HELP");
+			objContext.SetContextValue("SCT_LASTTASK_TYPE","HELP");
 				if (bActEx)
 					{
-						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objC_ims_rm_ici_ui_tskstdezreport_627310965, ref objSM_ims_rm_ici_ui_tskstdezreport_627310965, ref objM_ims_rm_ici_ui_tskstdezreport_627310965, ref objSOL_ims_rm_ici_ui_tskstdezreport_627310965, ref objDB_ims_rm_ici_ui_tskstdezreport_627310965);
+						objActEx.BeginPerformTask_Before_ExecuteService(cb,reqState, ref htContextItems, ref objContext, ref objSession, ref objMessage, ref objAppLauncher, ref objDataBroker);
 					}
-				b_ims_rm_ici_ui_tskstdezreport_627310965=this.ExecuteService("cdcmcreensr_hp_usagei");
-				if(!b_ims_rm_ici_ui_tskstdezreport_627310965) return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncException(new Exception("Service failed"));
-				lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK=objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeLink("galnelor","ims_rm_ici_ui","ard_1addaddlac","ard_1addhlpusg", "249");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountdesc", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "accountno", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "4");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
-		objDB_ims_rm_ici_ui_tskstdezreport_627310965.SubscribeData(lngInstance_ims_rm_ici_ui_tskstdezreport_627310965_LINK, "usageid", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "3");
+				bResult=this.ExecuteService("cdcmcreensr_hp_usagei");
+				if(!bResult) return objSession.SetAsyncException(new Exception("Service failed"));
+				lDataReqID=objDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","ard_1addaddlac","ard_1addhlpusg", "249");
+		objDataBroker.SubscribeData(lDataReqID, "accountdesc", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
+		objDataBroker.SubscribeData(lDataReqID, "accountno", FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "4");
+		objDataBroker.SubscribeData(lDataReqID, "csou", FlowAttribute.INPUT, false, "ims_rm_ici_ui", "hdnhdncsouinstance", "hdnhdncsouinstance");
+		objDataBroker.SubscribeData(lDataReqID, "usageid", FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "3");
 		reqState.SetTraversal("ard_1addaddlac", "ard_1addhlpusg", "galnelor", "ims_rm_ici_ui");
-return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb, reqState);
+return objAppLauncher.BeginLaunchScreenObject(cb, reqState);
 
 			// This case has no body and falls through, so both link tasks complete at once with an
 			// empty response state and run no service.
 			case "tskstdclink" : 
 			
 			case "tskstdlink" : 
-								return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncCompleted(new VWResponseState());
+								return objSession.SetAsyncCompleted(new VWResponseState());
 			
 			default :
 						
@@ -646,7 +646,7 @@ return objSOL_ims_rm_ici_ui_tskstdezreport_627310965.BeginLaunchScreenObject(cb,
 					}
 				else
 					{
-						return objSM_ims_rm_ici_ui_tskstdezreport_627310965.SetAsyncCompleted(null);
+						return objSession.SetAsyncCompleted(null);
 					}
 		} 
 			}
