@@ -78,8 +78,8 @@ namespace galnelor
 			IMessage objMessage=objSession.GetMessageObject();
 			// The report manager and the context are the same object returned by GetContextObject,
 			// seen through two different interfaces.
-			IReportManager objReport=(IReportManager)(object)objSession.GetContextObject();
-			IContext objContext = (IContext)objSession.GetContextObject();
+			IReportManager objReport=(IReportManager)objSession.GetContextObject();
+			IContext objContext = objSession.GetContextObject();
 			// Each task name follows one of a few fixed patterns. UI and TRANS tasks hand off to
 			// an asynchronous service call. HELP tasks and most LINK tasks run a service
 			// synchronously and then launch another screen. The report task launches the report

@@ -219,7 +219,7 @@ namespace galnelor
 				IAuthorizedActivitiesAndOULists objAuthorize = oSessionManager.GetAuthorizedInfoObject();
 			
 				//Set the dest screen flag
-				iContext.SetContextValue("SCT_SETPAGE_STATUS", (object)"0");
+				iContext.SetContextValue("SCT_SETPAGE_STATUS", "0");
 			
 				// Create ii info
 				XmlElement eleii = screenDoc.CreateElement("ii");
@@ -263,7 +263,7 @@ namespace galnelor
 					{
 						// The login language is converted with ToString, so a null SCT_LOGINLANGID
 						// throws here and ends up in the outer catch.
-						System.Collections.Hashtable objIlboTaskList = oDlink.GetIlboTasks("NCDCN","galnelor","ims_rm_ici_ui",((Object)iContext.GetContextValue("SCT_LOGINLANGID")).ToString(),string.Empty);
+						System.Collections.Hashtable objIlboTaskList = oDlink.GetIlboTasks("NCDCN","galnelor","ims_rm_ici_ui",iContext.GetContextValue("SCT_LOGINLANGID").ToString(),string.Empty);
 			
 						if (objIlboTaskList != null && objIlboTaskList.Count >0)
 						{
@@ -289,7 +289,7 @@ namespace galnelor
 						}
 			
 			
-						XmlNode dlxml = oDlink.GetIlboTaskData("NCDCN","galnelor","ims_rm_ici_ui",((Object)iContext.GetContextValue("SCT_LOGINLANGID")).ToString(),string.Empty);
+						XmlNode dlxml = oDlink.GetIlboTaskData("NCDCN","galnelor","ims_rm_ici_ui",iContext.GetContextValue("SCT_LOGINLANGID").ToString(),string.Empty);
 			
 						if(dlxml!=null)
 						{
@@ -339,10 +339,10 @@ namespace galnelor
 					eleii.SetAttribute("fc", (string) GetContextValue("ICT_FOCUSCONTROL"));
 		
 					eleii.SetAttribute("ihsp", (string) GetContextValue("ICT_ILBOHSP"));
-					SetContextValue("ICT_ILBOHSP", (object)"0");
+					SetContextValue("ICT_ILBOHSP", "0");
 		
 					eleii.SetAttribute("ivsp", (string) GetContextValue("ICT_ILBOVSP"));
-					SetContextValue("ICT_ILBOVSP", (object)"0");
+					SetContextValue("ICT_ILBOVSP", "0");
 		
 					this.m_concmbaccountcode3.RenderAsXML(RenderType.FULL, eleci);
 					this.m_concmbaddressid3.RenderAsXML(RenderType.FULL, eleci);

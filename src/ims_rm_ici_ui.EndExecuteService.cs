@@ -60,7 +60,7 @@ namespace galnelor
 						// passes the service name, the task that started the call, and the current
 						// value of the hidden "hdnhdnrt_stcontrol" control. On failure the
 						// controls keep their previous state.
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					// The attached extension is told after the control state is updated, and it is
@@ -86,7 +86,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -105,7 +105,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -124,7 +124,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -143,7 +143,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -162,7 +162,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -181,7 +181,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -200,7 +200,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -219,7 +219,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -238,7 +238,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -257,7 +257,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -276,7 +276,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -295,7 +295,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -314,7 +314,7 @@ namespace galnelor
 
 					if (blnExecService == true)
 					{
-						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+						this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 					}
 
 					if(this.bActEx)
@@ -335,7 +335,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -354,7 +354,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -373,7 +373,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -392,7 +392,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -411,7 +411,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -430,7 +430,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -449,7 +449,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -468,7 +468,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -513,7 +513,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -555,7 +555,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -574,7 +574,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -593,7 +593,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -612,7 +612,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -631,7 +631,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -650,7 +650,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -669,7 +669,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -688,7 +688,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -707,7 +707,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)
@@ -726,7 +726,7 @@ namespace galnelor
 
                     if (blnExecService == true)
                     {
-                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, ((VWRequestState)objReqState).TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        this.ctrlState.ProcessState("NCDCN", "galnelor", "ims_rm_ici_ui", sOutMTDString, ((VWMsgRequest)objReqState).ServiceName, objReqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 
                     if (this.bActEx)

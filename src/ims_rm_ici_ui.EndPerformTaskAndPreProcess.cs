@@ -210,7 +210,7 @@ namespace galnelor
 						// The target URL is replaced only when control extension is active, and the
 						// task's status is then the result; otherwise the response keeps whatever
 						// target it already had and the task reports success.
-						if(bCE){bool bStatus=oCE.ExecuteCETask((IILBO)this,"galnelor","ims_rm_ici_ui",reqState.Control,reqState.EventDetails, out sTargetUrl);respState.TargetURL=sTargetUrl;return bStatus;}
+						if(bCE){bool bStatus=oCE.ExecuteCETask(this,"galnelor","ims_rm_ici_ui",reqState.Control,reqState.EventDetails, out sTargetUrl);respState.TargetURL=sTargetUrl;return bStatus;}
 						return true;
 					case "tskstdlink":
 						string sTargetUlr=String.Empty;

@@ -75,13 +75,13 @@ namespace galnelor
 				// is absent, the cast gives null and the next call throws, which the catch reports
 				// as a failed task.
 				oSessionManager = (Ramco.VW.RT.Web.Core.ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
-				oDataBroker = ((Ramco.VW.RT.Web.Core.ISessionManager)oSessionManager).GetDataBroker();
-				oScreenObjectLauncher = ((Ramco.VW.RT.Web.Core.ISessionManager)oSessionManager).GetScreenObjectLauncher();
-				oMessageManager = ((Ramco.VW.RT.Web.Core.ISessionManager)oSessionManager).GetMessageObject();
+				oDataBroker = oSessionManager.GetDataBroker();
+				oScreenObjectLauncher = oSessionManager.GetScreenObjectLauncher();
+				oMessageManager = oSessionManager.GetMessageObject();
 				// The report manager is obtained through the same GetContextObject call as
 				// oContextObject on the next line.
-				Ramco.VW.RT.Web.Core.IReportManager oReportManager = (Ramco.VW.RT.Web.Core.IReportManager)((Ramco.VW.RT.Web.Core.ISessionManager)oSessionManager).GetContextObject();
-				oContextObject = ((Ramco.VW.RT.Web.Core.ISessionManager)oSessionManager).GetContextObject();
+				Ramco.VW.RT.Web.Core.IReportManager oReportManager = (Ramco.VW.RT.Web.Core.IReportManager)oSessionManager.GetContextObject();
+				oContextObject = oSessionManager.GetContextObject();
 
 				// Event names fall into groups. "ui" and "tr" events run one service. "hp" events
 				// run a help service and then open a lookup screen. "lk" events run a service and

@@ -1103,7 +1103,7 @@ namespace galnelor {
 					// oCE receives only the ci element, so anything it adds sits beside the
 					// controls the switch rendered. It always runs before the link hook when both
 					// flags are set.
-					oCE.GetTaskData((IILBO)this,sTabName, sTaskName,xmlCI);
+					oCE.GetTaskData(this,sTabName, sTaskName,xmlCI);
 				}
 			
 				// The link hook is called only when bLink is set. It is independent of bCE, so
@@ -1112,7 +1112,7 @@ namespace galnelor {
 				{
 					// The link hook runs last, so it sees xmlCI after the switch, the End hook and
 					// oCE have all finished with it.
-					oDlink.GetTaskData((IILBO)this, sTabName, sTaskName, xmlCI);
+					oDlink.GetTaskData(this, sTabName, sTaskName, xmlCI);
 				}
                 #endregion
 

@@ -130,7 +130,7 @@ namespace galnelor
 						// ToString is called on the login language, so a missing SCT_LOGINLANGID
 						// throws NullReferenceException. The same applies to the task data call
 						// below.
-						Hashtable htTasklist =  oDlink.GetIlboTasks("NCDCN","galnelor","inter_help_doc",((object)(oContext.GetContextValue("SCT_LOGINLANGID"))).ToString(),String.Empty);
+						Hashtable htTasklist =  oDlink.GetIlboTasks("NCDCN","galnelor","inter_help_doc",oContext.GetContextValue("SCT_LOGINLANGID").ToString(),String.Empty);
 						if(htTasklist != null && htTasklist.Count>0)
 						{ 
 							// The array is one slot larger than the task count and is filled from
@@ -148,7 +148,7 @@ namespace galnelor
 								m_conitk_select_link.AddListItem("itk_select_link", System.Convert.ToInt64(i), htTasklist[keys[i]].ToString()); 
 							}
 						}
-						XmlNode taskDataNode = oDlink.GetIlboTaskData("NCDCN","galnelor","inter_help_doc",((object)(oContext.GetContextValue("SCT_LOGINLANGID"))).ToString(),String.Empty);
+						XmlNode taskDataNode = oDlink.GetIlboTaskData("NCDCN","galnelor","inter_help_doc",oContext.GetContextValue("SCT_LOGINLANGID").ToString(),String.Empty);
 						if(taskDataNode!=null)
 						{
 							XmlElement dlinkElmt = nodeScreenInfo.OwnerDocument.CreateElement("dlink");

@@ -1011,11 +1011,11 @@ using Plf.Ui.Ramco.Utility;
 				if( sContextName == "ICT_PARENTOU" ||  sContextName == "ICT_PARENTCOMPONENT" || sContextName == "ICT_LAUNCHINGOU")
 				{
 					if(sContextName == "ICT_PARENTCOMPONENT")
-						return ( String )m_conrvwrt_cctxt_component.GetControlValue ("rvwrt_cctxt_component");
+						return m_conrvwrt_cctxt_component.GetControlValue ("rvwrt_cctxt_component");
 					if(sContextName == "ICT_PARENTOU")
-						return ( String )m_conrvwrt_cctxt_ou.GetControlValue ("rvwrt_cctxt_ou");
+						return m_conrvwrt_cctxt_ou.GetControlValue ("rvwrt_cctxt_ou");
 					if(sContextName == "ICT_LAUNCHINGOU")
-						return ( String )m_conrvwrt_lctxt_ou.GetControlValue ("rvwrt_lctxt_ou");				
+						return m_conrvwrt_lctxt_ou.GetControlValue ("rvwrt_lctxt_ou");				
 					// This return cannot be reached, because each of the three names is handled by
 					// one of the checks above.
 					return null;
