@@ -14,9 +14,6 @@ namespace galnelor
 		{
 			Ramco.VW.RT.AsyncResult.VWAsyncResult vwAR=null;
 			Ramco.VW.RT.State.VWRequestState reqState=null;
-			string sMessageID=string.Empty;
-			string sErrorMessage = string.Empty;
-			string strPartner = string.Empty;
 			vwAR=ar as Ramco.VW.RT.AsyncResult.VWAsyncResult;
 			// reqState is read outside the try block, so a null or foreign IAsyncResult throws
 			// here without reaching the error handler below.
@@ -50,7 +47,7 @@ namespace galnelor
 					case "tskstdezreport":
 						// The location returned by the report launch is not copied to the
 						// response, so this task sets no target URL.
-						string location=iSOL.EndLaunchScreenObject(ar); 
+						iSOL.EndLaunchScreenObject(ar); 
 						return true;
 					case "cdcmcreenacccoeui":
 						// The result of the service call decides the return value; the action

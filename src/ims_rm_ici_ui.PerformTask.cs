@@ -582,8 +582,6 @@ namespace galnelor
 						oDataBroker.SubscribeData(iLinkInstanceId, "accountcode", Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput, false, "ims_rm_ici_ui", "mlgrid5", "4");
 						oDataBroker.SubscribeData(iLinkInstanceId, "accountdescription", Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT, false, "ims_rm_ici_ui", "mlgrid5", "16");
                         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("asopcoaaddcoa", "asopcoahlpcoajv", "galnelor", "ims_rm_ici_ui", sControlID);
-						// The result is left as set by the service and the extension hook.
-						bSucReturn = bSucReturn;
 						break;
 	case "cdcmcreenanalyihp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -612,7 +610,6 @@ namespace galnelor
 		// Several help and link screens below receive it the same way.
 		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("abbvwaccsetlmt","abbvwanasubhlpmain","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreenanalyshp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -638,7 +635,6 @@ namespace galnelor
 		oDataBroker.SubscribeData(iLinkInstanceId,"analysiscode",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","11");
 		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("abbvwaccsetlmt","abbvwanasubhlpmain","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreencostcehp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -665,7 +661,6 @@ namespace galnelor
 		oDataBroker.SubscribeData(iLinkInstanceId,"costcenterml",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","10");
 		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("csethlpccoth","csethlpccothhpmain","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreencostcnhp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -691,7 +686,6 @@ namespace galnelor
 		oDataBroker.SubscribeData(iLinkInstanceId,"costcenterml",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","13");
 		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("csethlpccoth","csethlpccothhpmain","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreendestachp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -718,7 +712,6 @@ namespace galnelor
 		oDataBroker.SubscribeData(iLinkInstanceId,"accountcode",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","6");
 		oDataBroker.SubscribeData(iLinkInstanceId,"accountdescription",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","mlgrid5","18");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("asopcoaaddcoa","asopcoahlpcoajv","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreendestcohp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -744,7 +737,6 @@ namespace galnelor
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","emodaddorgn","helponcompany","335103");
 		oDataBroker.SubscribeData(iLinkInstanceId,"companycode",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","txtdestcompanycode4","txtdestcompanycode4");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("emodaddorgn","helponcompany","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreendestsuhp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -771,7 +763,6 @@ namespace galnelor
 		oDataBroker.SubscribeData(iLinkInstanceId,"ename",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","dspdestsuppliername4","dspdestsuppliername4");
 		oDataBroker.SubscribeData(iLinkInstanceId,"suppliercodeml",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","txtdestsuppliercode4","txtdestsuppliercode4");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("supphlpsupp","supphlpsupphlp","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreendocumehp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -797,7 +788,6 @@ namespace galnelor
 		iLinkInstanceId = oDataBroker.SubscribeLink("galnelor","ims_rm_ici_ui","galnelor","inter_help_doc","336581");
 		oDataBroker.SubscribeData(iLinkInstanceId,"mldocumentno",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","txtdocumentno2","txtdocumentno2");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("galnelor","inter_help_doc","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreenincopthp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -824,7 +814,6 @@ namespace galnelor
 		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
 		oDataBroker.SubscribeData(iLinkInstanceId,"paytermcodemlt",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","txtincopayterm","txtincopayterm");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("ptermhlp","ptermhlp","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreeninvacclk":
 		// Link events record the task type "LINK". Like the help events, they open their target
@@ -852,7 +841,6 @@ namespace galnelor
 		// nothing here.
 		oDataBroker.SubscribeData(iLinkInstanceId,"hdnnotenumber",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","txtdocumentno2","txtdocumentno2");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("cdcnadddcn","cdcnaddaccinfomain","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreeninvnotlk":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "LINK");
@@ -878,7 +866,6 @@ namespace galnelor
 		// cilboinvoiceno.
 		oDataBroker.SubscribeData(iLinkInstanceId,"cilboinvoiceno",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","txtdocumentno2","txtdocumentno2");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("cdcnadddcn","cdcnadddcnnsum","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreeninvtaxlk":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "LINK");
@@ -906,7 +893,6 @@ namespace galnelor
 		oDataBroker.SubscribeData(iLinkInstanceId,"hdntrantype",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdnhiddencontrol1","hdnhdnhiddencontrol1");
 		oDataBroker.SubscribeData(iLinkInstanceId,"transactionno",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","txtdocumentno2","txtdocumentno2");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("taxcalculation","tcalsummary","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreenreferehp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -937,7 +923,6 @@ namespace galnelor
 		oDataBroker.SubscribeData(iLinkInstanceId,"refcode",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","txtreferencecode3","txtreferencecode3");
 		oDataBroker.SubscribeData(iLinkInstanceId,"schemecode",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","txtschemecode","txtschemecode");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("ims_cdcnadddcn","helponreferencecode","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreenschemehp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -965,7 +950,6 @@ namespace galnelor
 		oDataBroker.SubscribeData(iLinkInstanceId,"s_code",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","txtschemecode","txtschemecode");
 		oDataBroker.SubscribeData(iLinkInstanceId,"s_name",Ramco.VW.RT.Web.Core.FlowAttribute.OUTPUT,false,"ims_rm_ici_ui","dspschemename","dspschemename");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("scheme_mas","scheme_help","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreenusagedhp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -996,7 +980,6 @@ namespace galnelor
 		// screen into the grid.
 		oDataBroker.SubscribeData(iLinkInstanceId,"usageid",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","5");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("ard_1addaddlac","ard_1addhlpusg","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 	case "cdcmcreenusageihp":
 		oContextObject.SetContextValue("SCT_LASTTASK_TYPE", "HELP");
@@ -1025,7 +1008,6 @@ namespace galnelor
 		oDataBroker.SubscribeData(iLinkInstanceId,"csou",Ramco.VW.RT.Web.Core.FlowAttribute.INPUT,false,"ims_rm_ici_ui","hdnhdncsouinstance","hdnhdncsouinstance");
 		oDataBroker.SubscribeData(iLinkInstanceId,"usageid",Ramco.VW.RT.Web.Core.FlowAttribute.InputOutput,false,"ims_rm_ici_ui","mlgrid5","3");
         sTargetURL = oScreenObjectLauncher.LaunchScreenObject("ard_1addaddlac","ard_1addhlpusg","galnelor","ims_rm_ici_ui",sControlID);
-		bSucReturn = bSucReturn;
 		break;
 					
 					// sTargetURL is cleared first, so a custom-link task that opens nothing

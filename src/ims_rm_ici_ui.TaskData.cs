@@ -26,8 +26,6 @@ namespace galnelor {
             // the controls the requested task needs. Before and after the rendering it calls the
             // ActEx hooks, and after it the CE and link hooks. It is used for the empty tab name;
             // a non-empty tab name must be handled by the base or the call fails.
-            string strReferenceXpath = string.Empty;
-            XmlDocument xmlDocRoot = new XmlDocument();
             try
             {
 				#region UserCode for each Task

@@ -168,7 +168,7 @@ namespace galnelor
 								// IIlboCallOut lands in the catch below.
 								objActEx = (IIlboCallOut)Activator.CreateInstance("galnelor_", "galnelor_.ims_rm_ici_ui").Unwrap();
 							}
-							catch(Exception ex)
+							catch(Exception)
 							{
 								// A failed load only clears the flag, so every later hook is
 								// skipped and the screen still builds without the extension.

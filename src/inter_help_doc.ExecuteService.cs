@@ -21,7 +21,6 @@ namespace galnelor
         {
             string sMTD = null;
             bool bRetVal = true;
-            string sPostCallServiceName = null;
 
             try
             {
@@ -43,7 +42,6 @@ namespace galnelor
                 // should stay plain ASCII.
                 if (sServiceName.ToLower() == "cdcmains1srfet".ToLower())
                 {
-                    sPostCallServiceName = @"cdcmains1fth";
                     srExec.SetExecutionContext(@"ncdcn",@"cdcmains1srfet",@"galnelor",@"inter_help_doc");
                     // Header and state segments are bound as INPUT, while the result grid and the
                     // combo lists are bound as OUTPUT. Keep a new field in the flow of its
@@ -164,7 +162,6 @@ namespace galnelor
                 }
                 else if (sServiceName.ToLower() == "cdcmains1srinit".ToLower())
                 {
-                    sPostCallServiceName = @"cdcmains1init";
                     srExec.SetExecutionContext(@"ncdcn",@"cdcmains1srinit",@"galnelor",@"inter_help_doc");
                     // Each drop-down list gets its own segment with the last flag true, which only
                     // the init branch uses. There are five lists, one segment each, all
@@ -223,7 +220,6 @@ namespace galnelor
                 }
                 else if (sServiceName.ToLower() == "cdcmains1srsearch".ToLower())
                 {
-                    sPostCallServiceName = @"cdcmains1searchtr";
                     srExec.SetExecutionContext(@"ncdcn",@"cdcmains1srsearch",@"galnelor",@"inter_help_doc");
                     // Search binds the same header fields as fetch, plus the same grid. The two
                     // lists must stay in step, or one call will send filters the other does not.

@@ -82,7 +82,6 @@ namespace galnelor
 					objActEx.GetScreenData_Start(ref sTabName, ref nodeScreenInfo, ref htContextItems);
 				}
 				XmlDocument docMain = nodeScreenInfo.OwnerDocument;
-				XmlDocument resDoc = new XmlDocument();
 				XmlElement elementi, elementdti, elementci;
 
 				IContext oContext;
@@ -355,8 +354,6 @@ namespace galnelor
 		/// </summary>
 		public override void GetTaskData(string sTabName, string sTaskName, XmlNode nodeScreenInfo)
 		{			
-			string javaScriptText = string.Empty;
-			XmlDocument resDoc = new XmlDocument();
 			try 
 			{
 				if(bActEx)

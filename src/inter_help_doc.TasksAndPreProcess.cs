@@ -463,7 +463,7 @@ using Plf.Ui.Ramco.Utility;
         /// </summary>
         public override void UpdateScreenData(string sTabName, XmlNode nodeScreenInfo)        
         {              
-            XmlNode nodeScreenControl,nodeDynamism;
+            XmlNode nodeScreenControl;
             
             try
 			{ 

@@ -186,7 +186,7 @@ namespace galnelor
 						// hook below is skipped and the screen runs with its own behaviour only.
 						objActEx = (IIlboCallOut)Activator.CreateInstance("galnelor_", "galnelor_.inter_help_doc").Unwrap();
 					}
-					catch (Exception Ex)
+					catch (Exception)
 					{
 						bActEx = false;
 					}
