@@ -210,14 +210,14 @@ namespace galnelor
 						if(bCE){bool bStatus=oCE.ExecuteCETask(this,"galnelor","ims_rm_ici_ui",reqState.Control,reqState.EventDetails, out sTargetUrl);respState.TargetURL=sTargetUrl;return bStatus;}
 						return true;
 					case "tskstdlink":
-						string sTargetUlr=String.Empty;
+						string sLinkTargetUrl=String.Empty;
 						if(bLink){
 							// The selected link is read from the "itk_select_link_hv" control
 							// value twice: once to store it as the dynamic event name in context,
 							// and once as the link to run.
 							SetContextValue("ICT_DYNAMIC_EVENTNAME",m_conitk_select_link.GetControlValue("itk_select_link_hv"));
-							bool bStatus=oDlink.ExecuteDynamicLinkTask("galnelor","ims_rm_ici_ui",reqState.Control, m_conitk_select_link.GetControlValue("itk_select_link_hv"),String.Empty, out sTargetUlr);
-							respState.TargetURL=sTargetUlr;
+							bool bStatus=oDlink.ExecuteDynamicLinkTask("galnelor","ims_rm_ici_ui",reqState.Control, m_conitk_select_link.GetControlValue("itk_select_link_hv"),String.Empty, out sLinkTargetUrl);
+							respState.TargetURL=sLinkTargetUrl;
 							return bStatus;
 						}
 						return true;
