@@ -335,9 +335,6 @@ using Plf.Ui.Ramco.Utility;
 
             VWRequestState reqState = vwRes.AsyncState as VWRequestState;
             string sTargetURL=string.Empty;
-            string sAPI_ReportId= string.Empty;
-            string sAPI_ReportParams= string.Empty;
-            string sAPI_ReportPath= string.Empty;
             VWResponseState rs;
             bool bResult;
             
@@ -350,7 +347,6 @@ using Plf.Ui.Ramco.Utility;
             
             try
             {   
-                 string sAPIResult;
 	             
                  
                  // The same context resets as in the Begin phase are repeated here. A link event
@@ -378,7 +374,7 @@ using Plf.Ui.Ramco.Utility;
       
                     case "tskstdezreport":
                         // The launch result is read to finish the call, but it is not used.
-                        sAPIResult = objAppLauncher.EndLaunchScreenObject(ar);
+                        objAppLauncher.EndLaunchScreenObject(ar);
                         return true;
                       
       
