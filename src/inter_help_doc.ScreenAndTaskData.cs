@@ -143,8 +143,8 @@ namespace galnelor
 								// Each task is added twice under the same index: the key goes to
 								// the hidden-value list and the table value goes to the display
 								// list. Both lists must stay index-aligned.
-								m_conitk_select_link.AddListItem("itk_select_link_hv", System.Convert.ToInt64(i), keys[i].ToString());
-								m_conitk_select_link.AddListItem("itk_select_link", System.Convert.ToInt64(i), htTasklist[keys[i]].ToString()); 
+								m_conitk_select_link.AddListItem("itk_select_link_hv", i, keys[i].ToString());
+								m_conitk_select_link.AddListItem("itk_select_link", i, htTasklist[keys[i]].ToString()); 
 							}
 						}
 						XmlNode taskDataNode = oDlink.GetIlboTaskData("NCDCN","galnelor","inter_help_doc",oContext.GetContextValue("SCT_LOGINLANGID").ToString(),String.Empty);
@@ -315,9 +315,8 @@ namespace galnelor
 								nodeScreenInfo.AppendChild(dceElmt);
 							}	
 						}
-						catch(Exception x)
+						catch(Exception)
 						{
-							string sEx = x.ToString(); 
 						}
 						break;
 					default:
