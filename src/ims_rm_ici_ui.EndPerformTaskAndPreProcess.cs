@@ -597,7 +597,7 @@ namespace galnelor
 					IDataBroker iDB=localSessionManager.GetDataBroker();
 					// Errors from this data transfer are swallowed by the empty catch, so a failed
 					// transfer does not stop the pre-process and leaves no message.
-					iDB.Transfer(0, "galnelor", "ims_rm_ici_ui");
+					iDB.Transfer(TransferDirection.TO_CLIENT, "galnelor", "ims_rm_ici_ui");
 				}
 				catch(Exception){}
 				if(bActEx){ objActEx.PreProcess1_End(ref htContextItems); }
