@@ -20,7 +20,7 @@ namespace galnelor
 				if (sTabName == string.Empty)
 				{
 					// Default Page
-                    return "galnelor_ims_rm_ici_ui." + "htm";
+                    return "galnelor_ims_rm_ici_ui.htm";
 				}
 				else if (this.iEDKEIExists == true)
 				{
